@@ -6,7 +6,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Excel;
+using ExcelDataReader;
 using InsERT;
 using Pelmeto;
 using Pelmeto.Utils;

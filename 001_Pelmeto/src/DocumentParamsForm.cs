@@ -18,7 +18,7 @@ public sealed class DocumentParamsForm : FrmStandart
         InitializeComponent();
         // The parameters object is created here, so the dialog always has one to return from
         // GetDocumentParams, even if it is cancelled.
-        m_param = new ParamGetDok(LicenseReport.defaultValue, plik, kontr);
+        m_param = new ParamGetDok(LicenseReport.defaultValue, kontr, plik);
         m_param.TypDokZrodlowy = typDokKor;
         // With a file source, the read-only box shows a fixed notice instead of the source
         // document type name.

@@ -9,6 +9,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using SheetSettingKey = LabelResources.SheetSettingKey;
+using SheetItemKey = LabelResources.SheetItemKey;
 
 public sealed class RecordEditForm : FrmStandart
 {
@@ -19,6 +21,7 @@ public sealed class RecordEditForm : FrmStandart
         private SpinEdit spinFirstRow;
         public LabelControl numberLabel;
         private HyperLinkEdit hyperTopUp;
+        private HyperLinkEdit hyperLinkEdit2;
         private EditMode _trybForm = EditMode.Insert;
         private int intID = 0;
         private GridView _gViewGrid = null;
@@ -173,6 +176,7 @@ public sealed class RecordEditForm : FrmStandart
         this.spinFirstRow = new SpinEdit();
         this.numberLabel = new LabelControl();
         this.hyperTopUp = new HyperLinkEdit();
+        this.hyperLinkEdit2 = new HyperLinkEdit();
         ((System.ComponentModel.ISupportInitialize)this.nameEdit.Properties).BeginInit();
         ((System.ComponentModel.ISupportInitialize)this.dxValidationProvider1).BeginInit();
         ((System.ComponentModel.ISupportInitialize)this.grid1).BeginInit();
@@ -231,10 +235,15 @@ public sealed class RecordEditForm : FrmStandart
         this.hyperTopUp.Size = new Size(107, 18);
         this.hyperTopUp.TabIndex = 802;
         this.hyperTopUp.OpenLink += new OpenLinkEventHandler(this.hyperTopUp_OpenLink);
+        this.hyperLinkEdit2.EditValue = (object)"[Dodaj wiersz]";
+        this.hyperLinkEdit2.Location = new Point(125, 64);
+        this.hyperLinkEdit2.Size = new Size(107, 18);
+        this.hyperLinkEdit2.OpenLink += new OpenLinkEventHandler(this.hyperLinkEdit2_OpenLink);
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new Size(584, 362);
         this.Controls.Add((Control)this.hyperTopUp);
+        this.Controls.Add((Control)this.hyperLinkEdit2);
         this.Controls.Add((Control)this.spinFirstRow);
         this.Controls.Add((Control)this.numberLabel);
         this.Controls.Add((Control)this.grid1);

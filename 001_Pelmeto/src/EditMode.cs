@@ -1,0 +1,9 @@
+/// <summary>
+/// How an edit window opens its record.
+/// </summary>
+public enum EditMode
+{
+    Insert,
+    Update,
+    Copy
+}

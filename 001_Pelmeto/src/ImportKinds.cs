@@ -1,0 +1,33 @@
+/// <summary>
+/// Source panels of an import. Excel shares its number with the invoice's contractor symbol
+/// field, the one field a template must take from a column.
+/// </summary>
+public enum ImportTarget
+{
+    NieWybrano,
+    Excel,
+    Thumb
+}
+
+/// <summary>
+/// Kinds of imported objects, each with its own field enum.
+/// </summary>
+public enum ImportDocumentKind
+{
+    Kh,
+    KhDost,
+    Tw,
+    TwDost,
+    Faktura,
+    Pozycja
+}
+
+/// <summary>
+/// Conditions of an import filter.
+/// </summary>
+public enum ImportOption
+{
+    Mniejszenizli,
+    Wiekszenizli,
+    Zawiera
+}

@@ -1,0 +1,15 @@
+namespace Pelmeto
+{
+    public partial class ParamGetDok
+    {
+        /// <summary>
+        /// Where the user's own text goes beside the source text; the forms store 1, 2 and 3.
+        /// </summary>
+        public enum NoteMergeMode
+        {
+            Jakod_Zrodla = 1,
+            Jakod_Paramgendok = 2,
+            Jakopiswkomorkd_Okument = 3
+        }
+    }
+}
