@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Pelmeto;
+using Pelmeto.Utils;
 
 internal static class Program
 {
@@ -13,7 +14,8 @@ internal static class Program
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.ThreadException += (s, e) => Pelmeto.Utils.MsgU.ErrorStandart(e.Exception.Message);
+        // An error that escapes a window's event handler is shown, and the program goes on.
+        Application.ThreadException += (s, e) => MsgU.ErrorStandart(e.Exception.Message);
         Opcje opcje = Opcje.LoadFromFile();
         if (opcje == null)
         {
