@@ -24,7 +24,8 @@ namespace Pelmeto.Utils
         public static bool SprawdzNipSubiekt(string nip)
         {
             object nipFirmy = MsSqlU.ExeComToObject("select " + gtU.pd.pd_LicNIP + " from " + gtU.na.pd__Podmiot);
-            return Cyfry(nip).Length > 0 && Cyfry(nip) == Cyfry(nipFirmy as string ?? string.Empty);
+            string cyfry = Cyfry(nip);
+            return cyfry.Length > 0 && cyfry == Cyfry(nipFirmy as string ?? string.Empty);
         }
 
         private static string Cyfry(string tekst)

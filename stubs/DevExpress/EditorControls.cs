@@ -87,13 +87,16 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
     }
 
-    public class EditorButtonCollection : ObservableCollection<EditorButton>
+    /// <summary>
+    /// The editors' lists of buttons and items, with AddRange as the designer code calls it.
+    /// </summary>
+    public class ItemCollection<T> : ObservableCollection<T>
     {
-        public void AddRange(EditorButton[] buttons)
+        public void AddRange(T[] items)
         {
-            foreach (EditorButton button in buttons)
+            foreach (T item in items)
             {
-                Add(button);
+                Add(item);
             }
         }
     }
@@ -143,17 +146,6 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class ImageComboBoxItemCollection : ObservableCollection<ImageComboBoxItem>
-    {
-        public void AddRange(ImageComboBoxItem[] items)
-        {
-            foreach (ImageComboBoxItem item in items)
-            {
-                Add(item);
-            }
-        }
-    }
-
     public class RadioGroupItem
     {
         public RadioGroupItem(object value, string description)
@@ -167,16 +159,6 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
     }
 
-    public class RadioGroupItemCollection : ObservableCollection<RadioGroupItem>
-    {
-        public void AddRange(RadioGroupItem[] items)
-        {
-            foreach (RadioGroupItem item in items)
-            {
-                Add(item);
-            }
-        }
-    }
 }
 
 namespace DevExpress.XtraEditors.Mask

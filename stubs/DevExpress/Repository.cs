@@ -79,11 +79,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        private readonly EditorButtonCollection buttons = new EditorButtonCollection();
+        private readonly ItemCollection<EditorButton> buttons = new ItemCollection<EditorButton>();
 
         public event ButtonPressedEventHandler ButtonClick;
 
-        public EditorButtonCollection Buttons
+        public ItemCollection<EditorButton> Buttons
         {
             get { return buttons; }
         }
@@ -157,7 +157,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
     {
-        private readonly ImageComboBoxItemCollection items = new ImageComboBoxItemCollection();
+        private readonly ItemCollection<ImageComboBoxItem> items = new ItemCollection<ImageComboBoxItem>();
         private ImageList smallImages;
 
         public RepositoryItemImageComboBox()
@@ -165,7 +165,7 @@ namespace DevExpress.XtraEditors.Repository
             items.CollectionChanged += delegate { OnChanged(); };
         }
 
-        public ImageComboBoxItemCollection Items
+        public ItemCollection<ImageComboBoxItem> Items
         {
             get { return items; }
         }
@@ -243,7 +243,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
-        private readonly RadioGroupItemCollection items = new RadioGroupItemCollection();
+        private readonly ItemCollection<RadioGroupItem> items = new ItemCollection<RadioGroupItem>();
         private int columns;
 
         public RepositoryItemRadioGroup()
@@ -251,7 +251,7 @@ namespace DevExpress.XtraEditors.Repository
             items.CollectionChanged += delegate { OnChanged(); };
         }
 
-        public RadioGroupItemCollection Items
+        public ItemCollection<RadioGroupItem> Items
         {
             get { return items; }
         }
