@@ -79,6 +79,17 @@ namespace DevExpress.XtraEditors
         {
             inner = control;
             inner.Dock = DockStyle.Fill;
+            // Ctrl+Delete in a button editor is the user's shortcut to clear the value to null,
+            // unless its Properties bar null input.
+            inner.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                RepositoryItemLookUpEdit lookUpProperties = properties as RepositoryItemLookUpEdit;
+                if (e.KeyData == (Keys.Control | Keys.Delete) && properties is RepositoryItemButtonEdit
+                    && (lookUpProperties == null || lookUpProperties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False))
+                {
+                    EditValue = null;
+                }
+            };
             Controls.Add(inner);
             ShowProperties();
         }
