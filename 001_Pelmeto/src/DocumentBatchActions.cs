@@ -488,17 +488,19 @@ internal sealed partial class DocumentBatchActions : SferaU
                 // so its sheet count is 0 and it takes the multi-sheet branch below.
                 if (file.FilePath.EndsWith(ResourceStrings.ResolveString(-1954538969)))
                 {
-                    var stream = File.Open(file.FilePath, FileMode.Open, FileAccess.Read);
-                    var excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream);
-                    state.LoadedData = excelReader.AsDataSet();
-                    excelReader.Close();
+                    using (var stream = File.Open(file.FilePath, FileMode.Open, FileAccess.Read))
+                    using (var excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream))
+                    {
+                        state.LoadedData = excelReader.AsDataSet();
+                    }
                 }
                 else if (file.FilePath.EndsWith(ResourceStrings.ResolveString(-1954538965)))
                 {
-                    var stream = File.Open(file.FilePath, FileMode.Open, FileAccess.Read);
-                    var excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
-                    state.LoadedData = excelReader.AsDataSet();
-                    excelReader.Close();
+                    using (var stream = File.Open(file.FilePath, FileMode.Open, FileAccess.Read))
+                    using (var excelReader = ExcelReaderFactory.CreateBinaryReader(stream))
+                    {
+                        state.LoadedData = excelReader.AsDataSet();
+                    }
                 }
 
                 state.Tables = new List<DataTable>();

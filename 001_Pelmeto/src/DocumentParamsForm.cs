@@ -697,12 +697,14 @@ public sealed class DocumentParamsForm : FrmStandart
             // handled here.
             if (e.Button.ToolTip == "Wybór")
             {
-                var okno = new ItemPickerForm();
-                if (okno.ShowDialog() == DialogResult.OK)
+                using (var okno = new ItemPickerForm())
                 {
-                    // The lookup is reloaded with just the picked document, so its list always
-                    // holds at most that one row.
-                    ustawIdDokZrodl(okno.tn());
+                    if (okno.ShowDialog() == DialogResult.OK)
+                    {
+                        // The lookup is reloaded with just the picked document, so its list always
+                        // holds at most that one row.
+                        ustawIdDokZrodl(okno.tn());
+                    }
                 }
             }
         }
@@ -728,7 +730,7 @@ where dok." + DocumentUtils.DocumentColumn.ID + @" = " + idDok;
     private void DocumentTypeLookUp_EditValueChanged(object sender, EventArgs e)
     {
         UstawFlagi(true);
-        var type = (DocumentUtils.DocumentType)this.DocumentTypeLookUp.EditValue;
+        var type = (DocumentUtils.DocumentType)(this.DocumentTypeLookUp.EditValue ?? 0);
         Date2Label.Text = ParamGetDok.GenNazwaData2((int)type);
         // The second date is shown only when the type has a name for it. An empty name hides both
         // the editor and its label.
@@ -800,7 +802,7 @@ where dok." + DocumentUtils.DocumentColumn.ID + @" = " + idDok;
 
     private void CmbFormaPlatn_SelectedIndexChanged(object sender, EventArgs e)
     {
-        var tf = (ParamGetDok.FormaPlatn)this.cmbFormaPlatn.EditValue;
+        var tf = (ParamGetDok.FormaPlatn)(this.cmbFormaPlatn.EditValue ?? 0);
         // The credit term is shown for merchant credit and for "as source". Every other payment
         // form hides it.
         if (tf == ParamGetDok.FormaPlatn.KredytKupiecki || tf == ParamGetDok.FormaPlatn.JakZrodlo)
@@ -817,7 +819,7 @@ where dok." + DocumentUtils.DocumentColumn.ID + @" = " + idDok;
 
     private void CmbTerminKredytu_SelectedIndexChanged(object sender, EventArgs e)
     {
-        var tf = (ParamGetDok.TerminKredytu)this.cmbTerminKredytu.EditValue;
+        var tf = (ParamGetDok.TerminKredytu)(this.cmbTerminKredytu.EditValue ?? 0);
         // The date editor is shown only when the term is a specific date.
         if (tf == ParamGetDok.TerminKredytu.Data)
         {

@@ -40,6 +40,7 @@ public sealed class LabelResources
             case SheetItemKey.SiiIdPola: return "SiiIdPola";
             case SheetItemKey.SiiCol1: return "SiiCol1";
             case SheetItemKey.SiiCol2: return "SiiCol2";
+            case SheetItemKey.SiiCol3: return "SiiCol3";
             case SheetItemKey.SiiRow1: return "SiiRow1";
             case SheetItemKey.SiiRow2: return "SiiRow2";
             case SheetItemKey.SiiText1: return "SiiText1";

@@ -53,11 +53,13 @@ public class JobsTest : Pomoc
         Wstaw("sl_Kategoria", "kat_Id", "kat_Id", 9201, "kat_Nazwa", "Kategoria 9201", "kat_Typ", 0);
         Wstaw("fl__Flagi", "IdFlagi", "IdFlagi", 9201, "Nazwa", "Flaga 9201", "Synchr", 1, "IdGrupy", (int)DocumentUtils.DocumentType.ZK);
         LicenseReport.defaultValue = uzytkownik;
+        // The user's row for documents for contractors, which saving the import's row must leave.
+        new ParamGetDok(uzytkownik, true, false);
         using (DocumentParamsForm okno = new DocumentParamsForm(false, true, 0))
         using (Timer zapas = new Timer { Interval = 3000 })
         {
-            // The first open for the user and flags makes the user's default row.
-            Assert.Equal(1, MsSqlU.ExeComToInt("select count(*) from Zzzqa_Fak_ParamGenDok where UserId = @p0", uzytkownik));
+            // The first open for the user and flags makes the user's default row beside that one.
+            Assert.Equal(2, MsSqlU.ExeComToInt("select count(*) from Zzzqa_Fak_ParamGenDok where UserId = @p0", uzytkownik));
             // Should OK not close it, the dialog is cancelled rather than left open.
             zapas.Tick += (s, e) => okno.DialogResult = DialogResult.Cancel;
             okno.Shown += (s, e) =>
@@ -73,6 +75,7 @@ public class JobsTest : Pomoc
             };
             Assert.Equal(DialogResult.OK, okno.ShowDialog());
         }
+        Assert.Equal(1, MsSqlU.ExeComToInt("select count(*) from Zzzqa_Fak_ParamGenDok where UserId = @p0 and IsKh = @p1", uzytkownik, true));
         ParamGetDok param = new ParamGetDok(uzytkownik, false, true);
         Assert.Equal((int)DocumentUtils.DocumentType.ZK, param.TypDok);
         Assert.Equal(9201, param.IdMag);
@@ -80,6 +83,27 @@ public class JobsTest : Pomoc
         Assert.Equal(9201, param.IdFlagi);
         Assert.Equal(ParamGetDok.FormaPlatn.KredytKupiecki, param.FomraPlatnosci);
         Assert.Equal(@"Uwagi O'Brien \ test", param.Uwagi);
+    }
+
+    [Fact]
+    public void J4_ClearedTypePaymentFormAndCreditTermHideWhatDependsOnThem()
+    {
+        LicenseReport.defaultValue = 9202;
+        Usun("Zzzqa_Fak_ParamGenDok", "UserId", 9202);
+        using (DocumentParamsForm okno = new DocumentParamsForm(false, true, 0))
+        {
+            okno.Show();
+            ImageComboBoxEdit formaPlatn = Pole<ImageComboBoxEdit>(okno, "cmbFormaPlatn");
+            ImageComboBoxEdit terminKredytu = Pole<ImageComboBoxEdit>(okno, "cmbTerminKredytu");
+            okno.DocumentTypeLookUp.EditValue = (int)DocumentUtils.DocumentType.sprzZ;
+            formaPlatn.EditValue = ParamGetDok.FormaPlatn.KredytKupiecki;
+            terminKredytu.EditValue = ParamGetDok.TerminKredytu.Data;
+            Assert.True(Pole<DateEdit>(okno, "dateEditP").Visible && terminKredytu.Visible && Pole<DateEdit>(okno, "dateEdit1").Visible);
+            okno.DocumentTypeLookUp.EditValue = null;
+            formaPlatn.EditValue = null;
+            terminKredytu.EditValue = null;
+            Assert.False(Pole<DateEdit>(okno, "dateEditP").Visible || terminKredytu.Visible || Pole<DateEdit>(okno, "dateEdit1").Visible);
+        }
     }
 
     [Fact]

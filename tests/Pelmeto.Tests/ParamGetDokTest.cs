@@ -11,7 +11,8 @@ public class ParamGetDokTest : Pomoc
     private ParamGetDok Parametry()
     {
         Usun("Zzzqa_Fak_ParamGenDok", "UserId", Uzytkownik);
-        LicenseReport.defaultValue = Uzytkownik;
+        // The default row is made for the user asked for, not the one LicenseReport names.
+        LicenseReport.defaultValue = 0;
         return new ParamGetDok(Uzytkownik, false, false);
     }
 

@@ -38,7 +38,7 @@ public class PartsTest : Pomoc
     public void TemplateKeepsItsItemsAndGetsNewOnesForTheOtherFields()
     {
         Wstaw("Zzzqa_Fak_SzablImp", "Id", "Id", 9801, "Name", "Szablon 9801", "SiFirstRow", 1);
-        Wstaw("Zzzqa_Fak_SzablImpItem", "SiiIdSzablonu", "SiiIdSzablonu", 9801, "SiiIdPola", (int)eImpFaktura.CenaTw2, "SiiCol1", 4, "SiiText1", "x");
+        Wstaw("Zzzqa_Fak_SzablImpItem", "SiiIdSzablonu", "SiiIdSzablonu", 9801, "SiiIdPola", (int)eImpFaktura.CenaTw2, "SiiCol1", 4, "SiiCol3", 5, "SiiText1", "x");
         GridPodstawowy grid = new GridPodstawowy();
         ImportSql.LoadTemplateItems(grid, 9801);
         DataRow[] pozycje = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToArray();
@@ -46,6 +46,7 @@ public class PartsTest : Pomoc
         DataRow cena = pozycje.Single(r => (int)r["SiiIdPola"] == (int)eImpFaktura.CenaTw2);
         Assert.NotEqual(0, cena["Id"]);
         Assert.Equal(4, cena["SiiCol1"]);
+        Assert.Equal(5, cena[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiCol3)]);
         Assert.All(pozycje.Where(r => r != cena), r => Assert.Equal(0, r["Id"]));
         Assert.All(pozycje, r => Assert.Equal(9801, r["SiiIdSzablonu"]));
     }

@@ -42,11 +42,10 @@ namespace Pelmeto
                 if (File.Exists(filename))
                 {
                     XmlSerializer deserializer = new XmlSerializer(typeof(Opcje));
-                    // If Deserialize throws, Close below is skipped and the stream is left open
-                    // until it is finalized.
-                    FileStream stream = new FileStream(filename, FileMode.Open);
-                    wyn = (Opcje)deserializer.Deserialize(stream);
-                    stream.Close();
+                    using (FileStream stream = new FileStream(filename, FileMode.Open))
+                    {
+                        wyn = (Opcje)deserializer.Deserialize(stream);
+                    }
                 }
                 else
                 {

@@ -87,7 +87,7 @@ namespace Pelmeto
                     + " ( " + DocumentField.UserId
                     + ", " + DocumentField.IsKh
                     + ", " + DocumentField.FromFile
-                    + " ) select " + LicenseReport.defaultValue
+                    + " ) select " + IdUzytkownikam
                     + ", " + PropertyNames.b(_isKh)
                     + ", " + PropertyNames.b(_isPlik)
                     + " ";
@@ -272,15 +272,15 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// Writes every setting, including dates and both flags, to the row matching this user id;
-        /// returns the result of ExeCom.
+        /// Writes every setting, including dates and both flags, to the row matching this user id
+        /// and the contractor and file flags it was loaded with; returns the result of ExeCom.
         /// </summary>
         internal bool SaveToDatabase()
         {
             bool ret;
 
-            // Text values go through PropertyNames.s and flags through b; the WHERE uses only the
-            // user id, not the contractor or file flags used when loading.
+            // Text values go through PropertyNames.s and flags through b; the WHERE uses the user id
+            // and the contractor and file flags used when loading.
             string sqlText =
                     " UPDATE " + ModuleCode.Zzzqa_Fak_ParamGenDok + " SET "
                     + DocumentField.PgIdDokZrodlowy + " = " + IdDokZrodlowym
@@ -301,7 +301,9 @@ namespace Pelmeto
                     + ", " + DocumentField.FromFile + " = " + PropertyNames.b(IsPlikm)
                     + ", " + DocumentField.IsKh + " = " + PropertyNames.b(m_IsKh)
                     + ", " + DocumentField.PgFormaPlatn + " = " + ((int)FormaPlatnm)
-                    + " WHERE " + DocumentField.UserId + " = " + IdUzytkownikam;
+                    + " WHERE " + DocumentField.UserId + " = " + IdUzytkownikam
+                    + " AND " + DocumentField.FromFile + " = " + PropertyNames.b(IsPlikm)
+                    + " AND " + DocumentField.IsKh + " = " + PropertyNames.b(m_IsKh);
             ret = MsSqlU.ExeCom(sqlText);
             return ret;
         }
