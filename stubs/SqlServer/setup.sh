@@ -2,7 +2,7 @@
 # A stand-in for the SQL Server client that hands the program's T-SQL on to MariaDB: this script
 # makes the database it talks to. Run as root; safe to run again. It installs mariadb-server if
 # it is missing, starts MariaDB if it is not running, creates database and user pelmeto (password
-# pelmeto) and loads host.sql beside it, then every 001_Pelmeto/sql/*.sql in name order.
+# pelmeto) and loads host.sql beside it, then every Pelmeto/sql/*.sql in name order.
 set -euo pipefail
 export LC_ALL=C
 
@@ -59,7 +59,7 @@ FLUSH PRIVILEGES;
 SQL
 
 sql pelmeto < "$here/host.sql"
-for f in "$top"/001_Pelmeto/sql/*.sql; do
+for f in "$top"/Pelmeto/sql/*.sql; do
     sql pelmeto < "$f"
 done
 
