@@ -1,5 +1,3 @@
-#pragma warning disable 429
-
 namespace Pelmeto.Utils {
     public partial class gtU {
         /// <summary>
