@@ -178,7 +178,7 @@ namespace Pelmeto.Utils
         /// <summary>
         /// Lists for the lookups: the id in the first column, the name in the second.
         /// </summary>
-        public static class c
+        public static class Listy
         {
             public static DataTable MagazynyToDataTable(bool tylkoGlowny)
             {

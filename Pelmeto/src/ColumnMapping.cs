@@ -8,27 +8,27 @@ public sealed class ColumnMapping
     /// <summary>
     /// The field, an eImpFaktura value.
     /// </summary>
-    public int lu;
+    public int IdPola;
     /// <summary>
     /// The first sheet column read, from 1; 0 for none.
     /// </summary>
-    public int ls;
+    public int Col1;
     /// <summary>
     /// The second sheet column read, from 1; 0 for none.
     /// </summary>
-    public int lt;
+    public int Col2;
     /// <summary>
     /// Texts put before the first column's value, between the two values and after them.
     /// </summary>
-    public string lx;
-    public string ly;
-    public string lz;
+    public string Text1;
+    public string Text2;
+    public string Text3;
     /// <summary>
     /// The template item's row setting.
     /// </summary>
-    public int lv;
+    public int Row1;
     /// <summary>
     /// The column of the imported rows' table that takes the value.
     /// </summary>
-    public DataColumn ma;
+    public DataColumn Column;
 }

@@ -8,7 +8,7 @@ internal sealed partial class DocumentBatchActions
         /// <summary>
         /// Adds an imported row to the grid's table; runs on the grid's thread.
         /// </summary>
-        public void ox(DataRow row)
+        public void AddRow(DataRow row)
         {
             ((DataTable)ProgressGrid.DataSource).Rows.Add(row);
         }
@@ -19,7 +19,7 @@ internal sealed partial class DocumentBatchActions
         /// <summary>
         /// Takes every sheet of the workbook; a workbook without sheets is not loaded.
         /// </summary>
-        public void pg()
+        public void TakeSheets()
         {
             Tables.AddRange(LoadedData.Tables.Cast<DataTable>());
             if (Tables.Count == 0)

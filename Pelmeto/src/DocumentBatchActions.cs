@@ -86,7 +86,7 @@ internal sealed partial class DocumentBatchActions : SferaU
         sb.AppendLine(ParamGetDok.GetNazwaFlagi(param.IdFlagi, param.TypDok));
 
         sb.Append(PadWithDots(ResourceStrings.ResolveString(-1954537775)));
-        sb.AppendLine(ParamGetDok.Get(param.FomraPlatnosci));
+        sb.AppendLine(ParamGetDok.Get(param.FormaPlatnosci));
 
         sb.AppendLine(PadWithDots(ResourceStrings.ResolveString(-1954537796)) + param.DataWystaw.ToShortDateString());
 
@@ -295,7 +295,7 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                 // The whole gross value goes to the chosen payment form, so this must run after
                 // every item is added; forms not listed leave the payment fields as they are.
-                switch (param.FomraPlatnosci)
+                switch (param.FormaPlatnosci)
                 {
                     case ParamGetDok.FormaPlatn.Gotowka:
                         dok.PlatnoscGotowkaKwota = dok.WartoscBrutto;
@@ -443,9 +443,9 @@ internal sealed partial class DocumentBatchActions : SferaU
         // First data row of each sheet, taken from the template; rows before it are skipped.
         var firstrow = (int)drSzablon[LabelResources.SheetSettingKey.SiFirstRow.ToString()];
 
-        // Each new row is handed to context.ox on the grid's thread through Invoke, not added from
+        // Each new row is handed to context.AddRow on the grid's thread through Invoke, not added from
         // this worker thread.
-        Action<DataRow> myDel = context.ox;
+        Action<DataRow> addRow = context.AddRow;
 
         sl0_ =
             $@"{ResourceStrings.ResolveString(-1954525598)}{ModuleCode.Zzzqa_Fak_Ustawienia}{ResourceStrings.ResolveString(-1954525343)}{LabelResources.AppSettingKey.Id}{ResourceStrings.ResolveString(-1954526166)}";
@@ -506,7 +506,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                 state.Tables = new List<DataTable>();
                 state.IsLoaded = true;
 
-                // A single sheet is used directly. For any other count, state.pg runs on the
+                // A single sheet is used directly. For any other count, state.TakeSheets runs on the
                 // grid's thread to fill Tables and may clear IsLoaded, which skips the file.
                 if (state.LoadedData.Tables.Count == 1)
                 {
@@ -514,7 +514,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                 }
                 else
                 {
-                    Action act = state.pg;
+                    Action act = state.TakeSheets;
                     context.ProgressGrid.Invoke(act);
                 }
 
@@ -547,19 +547,19 @@ internal sealed partial class DocumentBatchActions : SferaU
                                 throw new Exception(ResourceStrings.ResolveString(-1954538985));
                             }
 
-                            // Every mapped column, ls and lt alike, must exist in the sheet; the
+                            // Every mapped column, Col1 and Col2 alike, must exist in the sheet; the
                             // check uses the largest of them, starting at 1.
                             var maxColumn = 1;
                             foreach (var mapping in colNazwy)
                             {
-                                if (maxColumn < mapping.ls)
+                                if (maxColumn < mapping.Col1)
                                 {
-                                    maxColumn = mapping.ls;
+                                    maxColumn = mapping.Col1;
                                 }
 
-                                if (maxColumn < mapping.lt)
+                                if (maxColumn < mapping.Col2)
                                 {
-                                    maxColumn = mapping.lt;
+                                    maxColumn = mapping.Col2;
                                 }
                             }
 
@@ -590,10 +590,10 @@ internal sealed partial class DocumentBatchActions : SferaU
                                         // Mappings are applied in list order; a value that fails
                                         // to convert throws, and only this row is logged as an
                                         // error.
-                                        drInsert[mapping.ma] = ImportValidator.GetMappedValue(mapping, dtUser, rowNo);
+                                        drInsert[mapping.Column] = ImportValidator.GetMappedValue(mapping, dtUser, rowNo);
                                     }
 
-                                    context.ProgressGrid.Invoke(myDel, drInsert);
+                                    context.ProgressGrid.Invoke(addRow, drInsert);
 
                                     worker.ReportProgress(((iUserRows = iUserRows + 1) * 50) / iStart,
                                         new Wus(1, infoRow + Environment.NewLine + ResourceStrings.ResolveString(-1954539331)));
@@ -714,7 +714,7 @@ internal sealed partial class DocumentBatchActions : SferaU
         sb.AppendLine(ParamGetDok.GetNazwaFlagi(param.IdFlagi, param.TypDok));
 
         sb.Append(PadWithDots(ResourceStrings.ResolveString(-1954537775)));
-        sb.AppendLine(ParamGetDok.Get(param.FomraPlatnosci));
+        sb.AppendLine(ParamGetDok.Get(param.FormaPlatnosci));
 
         sb.AppendLine(PadWithDots(ResourceStrings.ResolveString(-1954537796)) + param.DataWystaw.ToShortDateString());
 
@@ -945,7 +945,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                 }
 
                 //form pl
-                if (param.FomraPlatnosci == ParamGetDok.FormaPlatn.JakZrodlo)
+                if (param.FormaPlatnosci == ParamGetDok.FormaPlatn.JakZrodlo)
                 {
                     // Each source amount is copied only if it is set, so DBNull fields leave the
                     // new document's defaults.
@@ -991,7 +991,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                 }
                 else
                 {
-                    switch (param.FomraPlatnosci)
+                    switch (param.FormaPlatnosci)
                     {
                         case ParamGetDok.FormaPlatn.Gotowka:
                             dok.PlatnoscGotowkaKwota = dok.WartoscBrutto;

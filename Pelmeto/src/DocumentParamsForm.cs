@@ -589,12 +589,12 @@ public sealed class DocumentParamsForm : FrmStandart
     {
         // Rules are registered before the bindings so they apply from the first validation.
         SetValidacja();
-        var imageListFlagi = DocumentUtils.c.ImageListFlagi();
+        var imageListFlagi = DocumentUtils.Listy.ImageListFlagi();
         this.cmbFlagi.Properties.SmallImages = imageListFlagi;
 
         lookUpEdit1.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.IdDokZrodlowy));
         ustawIdDokZrodl(m_param.IdDokZrodlowy);
-        ImportSql.ph(DocumentTypeLookUp, 0);
+        ImportSql.FillDocumentTypes(DocumentTypeLookUp, 0);
 
         if (!m_param.IsPlik)
         {
@@ -618,13 +618,13 @@ public sealed class DocumentParamsForm : FrmStandart
         }
         cmbTerminKredytu.EditValue = ParamGetDok.TerminKredytu.Data;
 
-        var table = DocumentUtils.c.MagazynyToDataTable(false);
+        var table = DocumentUtils.Listy.MagazynyToDataTable(false);
         // The -1 warehouse row exists only when IsPlik is false.
         if (!m_param.IsPlik)
             DevU.TableAddFirstRow(table, ParamGetDok.GetNazwaMag(-1), -1);
         DevU.TableToLookUp(table, warehouseLookUp, string.Empty, 0);
 
-        var table2 = DocumentUtils.c.KategorieToDataTable(DocumentUtils.eTypKategorii.kategoria);
+        var table2 = DocumentUtils.Listy.KategorieToDataTable(DocumentUtils.eTypKategorii.kategoria);
         // The 0 row is added before the -1 row, so when both are present the -1 row ends up above
         // 0.
         DevU.TableAddFirstRow(table2, ParamGetDok.GetNazwaKat(0), 0);
@@ -654,7 +654,7 @@ public sealed class DocumentParamsForm : FrmStandart
         this.dateEditZ.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.DataWystaw));
         this.dateEditP.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.Data2));
         this.dateEdit1.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.Data3));
-        this.cmbFormaPlatn.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.FomraPlatnosci));
+        this.cmbFormaPlatn.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.FormaPlatnosci));
         this.cmbTerminKredytu.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.TerminKredytuKup));
 
         // With IsPlik, the print placement and payment-date options stay hidden.
@@ -703,7 +703,7 @@ public sealed class DocumentParamsForm : FrmStandart
                     {
                         // The lookup is reloaded with just the picked document, so its list always
                         // holds at most that one row.
-                        ustawIdDokZrodl(okno.tn());
+                        ustawIdDokZrodl(okno.SelectedId());
                     }
                 }
             }
@@ -781,7 +781,7 @@ where dok." + DocumentUtils.DocumentColumn.ID + @" = " + idDok;
                 this.cmbFlagi.Properties.Items.Add(new ImageComboBoxItem(ParamGetDok.GetNazwaFlagi(-1, 0), -1, -1));
             this.cmbFlagi.Properties.Items.Add(new ImageComboBoxItem(ParamGetDok.GetNazwaFlagi(0, 0), 0, -1));
             var table =
-            DocumentUtils.c.FlagiToDataTable((int)DocumentUtils.GetGrupaFlagByTypDok((DocumentUtils.DocumentType)this.DocumentTypeLookUp.EditValue));
+            DocumentUtils.Listy.FlagiToDataTable((int)DocumentUtils.GetGrupaFlagByTypDok((DocumentUtils.DocumentType)this.DocumentTypeLookUp.EditValue));
             foreach (DataRow dr in table.Rows)
             {
                 // The image index is Synchr - 1. For example, Synchr 1 shows image 0, and Synchr 0

@@ -27,7 +27,7 @@ public enum ImportDocumentKind
 /// </summary>
 public enum ImportOption
 {
-    Mniejszenizli,
-    Wiekszenizli,
+    MniejszeNizli,
+    WiekszeNizli,
     Zawiera
 }

@@ -14,7 +14,7 @@ public static class ImportSql
     /// <summary>
     /// The SQL of a template's items.
     /// </summary>
-    public static string ph(int idSzablonu)
+    public static string ItemsSql(int idSzablonu)
     {
         return "select * from " + ModuleCode.Zzzqa_Fak_SzablImpItem
             + " where " + SheetItemKey.SiiIdSzablonu + " = " + PropertyNames.iInt(idSzablonu)
@@ -24,7 +24,7 @@ public static class ImportSql
     /// <summary>
     /// Lists the document types in the lookup and selects the given one.
     /// </summary>
-    public static void ph(LookUpEdit lookUp, int typDok)
+    public static void FillDocumentTypes(LookUpEdit lookUp, int typDok)
     {
         DataTable table = new DataTable();
         table.Columns.Add("Typ", typeof(int));
@@ -42,7 +42,7 @@ public static class ImportSql
     /// </summary>
     public static void LoadTemplateItems(GridControl grid, int idSzablonu)
     {
-        DataTable table = MsSqlU.ExeComToDataTable(ph(idSzablonu));
+        DataTable table = MsSqlU.ExeComToDataTable(ItemsSql(idSzablonu));
         foreach (DataColumn column in table.Columns)
         {
             column.DefaultValue = column.DataType == typeof(string) ? (object)string.Empty : 0;

@@ -186,10 +186,10 @@ internal sealed class ImportValidator
         string name;
         switch (option)
         {
-            case ImportOption.Mniejszenizli:
+            case ImportOption.MniejszeNizli:
                 name = ResourceStrings.ResolveString(-1954514239);
                 break;
-            case ImportOption.Wiekszenizli:
+            case ImportOption.WiekszeNizli:
                 name = ResourceStrings.ResolveString(-1954514223);
                 break;
             case ImportOption.Zawiera:
@@ -896,39 +896,39 @@ internal sealed class ImportValidator
     /// </summary>
     static public object GetMappedValue(ColumnMapping mapping, DataTable dt, int row)
     {
-        string stringColKh = string.Empty;
-        string stringColTw = string.Empty;
-        if (mapping.ls > 0)
+        string stringCol1 = string.Empty;
+        string stringCol2 = string.Empty;
+        if (mapping.Col1 > 0)
         {
-            stringColKh = dt.Rows[row - 1][mapping.ls - 1].ToString().Trim();
+            stringCol1 = dt.Rows[row - 1][mapping.Col1 - 1].ToString().Trim();
         }
-        if (mapping.lt > 0)
+        if (mapping.Col2 > 0)
         {
-            stringColTw = dt.Rows[row - 1][mapping.lt - 1].ToString().Trim();
+            stringCol2 = dt.Rows[row - 1][mapping.Col2 - 1].ToString().Trim();
         }
-        Type iType = GetFakturaFieldType((Pelmeto.eImpFaktura)mapping.lu);
+        Type iType = GetFakturaFieldType((Pelmeto.eImpFaktura)mapping.IdPola);
         object result = string.Empty;
         if (iType == typeof(string))
         {
-            result = mapping.lx + stringColKh + mapping.ly + stringColTw + mapping.lz;
+            result = mapping.Text1 + stringCol1 + mapping.Text2 + stringCol2 + mapping.Text3;
         }
         else if (iType == typeof(decimal))
         {
-            result = PropertyNames.ObjectToDecimal(mapping.lx) + PropertyNames.ObjectToDecimal(stringColKh)
-                + PropertyNames.ObjectToDecimal(mapping.ly) + PropertyNames.ObjectToDecimal(stringColTw) + PropertyNames.ObjectToDecimal(mapping.lz);
+            result = PropertyNames.ObjectToDecimal(mapping.Text1) + PropertyNames.ObjectToDecimal(stringCol1)
+                + PropertyNames.ObjectToDecimal(mapping.Text2) + PropertyNames.ObjectToDecimal(stringCol2) + PropertyNames.ObjectToDecimal(mapping.Text3);
         }
         else if (iType == typeof(bool))
         {
-            result = PropertyNames.StrToBool(stringColKh);
+            result = PropertyNames.StrToBool(stringCol1);
         }
         else if (iType == typeof(int))
         {
-            result = PropertyNames.ObjectToInt(mapping.lx) + PropertyNames.ObjectToInt(stringColKh)
-                + PropertyNames.ObjectToInt(mapping.ly) + PropertyNames.ObjectToInt(stringColTw) + PropertyNames.ObjectToInt(mapping.lz);
+            result = PropertyNames.ObjectToInt(mapping.Text1) + PropertyNames.ObjectToInt(stringCol1)
+                + PropertyNames.ObjectToInt(mapping.Text2) + PropertyNames.ObjectToInt(stringCol2) + PropertyNames.ObjectToInt(mapping.Text3);
         }
         else if (iType == typeof(DateTime))
         {
-            result = PropertyNames.StrToDateTime(stringColKh);
+            result = PropertyNames.StrToDateTime(stringCol1);
         }
         return result;
     }
@@ -1847,7 +1847,7 @@ internal sealed class ImportValidator
     /// </summary>
     static public void LoadImportMappings(int szablonId, List<ColumnMapping> iList, DataTable iDataTable)
     {
-        string comStr = ImportSql.ph(szablonId);
+        string comStr = ImportSql.ItemsSql(szablonId);
         DataTable dt = MsSqlU.ExeComToDataTable(comStr);
         comStr = ResourceStrings.ResolveString(-1954525598) + DocumentUtils.QueryField.na45_SzablImpItem + ResourceStrings.ResolveString(-1954525343) + DocumentUtils.twp.twp0_Id + ResourceStrings.ResolveString(-1954526166);
         DataRow dR = MsSqlU.ExeComToDataRow(comStr);
@@ -1855,44 +1855,44 @@ internal sealed class ImportValidator
         {
             bool used = false;
             ColumnMapping idata = new ColumnMapping();
-            idata.lu = (int)dr[ResourceStrings.ResolveString(-1954544143)];
+            idata.IdPola = (int)dr[ResourceStrings.ResolveString(-1954544143)];
             int intValue = (dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiCol1)] as int?).GetValueOrDefault(0);
             if (intValue > 0)
             {
-                idata.ls = intValue;
+                idata.Col1 = intValue;
                 used = true;
             }
             intValue = (dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiCol2)] as int?).GetValueOrDefault(0);
             if (intValue > 0)
             {
-                idata.lt = intValue;
+                idata.Col2 = intValue;
                 used = true;
             }
             string istr = dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiText1)].ToString().Trim();
             if (istr.Length > 0)
             {
-                idata.lx = istr.Replace(ResourceStrings.ResolveString(-1954544213), ResourceStrings.ResolveString(-1954526145));
+                idata.Text1 = istr.Replace(ResourceStrings.ResolveString(-1954544213), ResourceStrings.ResolveString(-1954526145));
                 used = true;
             }
             istr = dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiText2)].ToString().Trim();
             if (istr.Length > 0)
             {
-                idata.ly = istr.Replace(ResourceStrings.ResolveString(-1954544213), ResourceStrings.ResolveString(-1954526145));
+                idata.Text2 = istr.Replace(ResourceStrings.ResolveString(-1954544213), ResourceStrings.ResolveString(-1954526145));
                 used = true;
             }
             istr = dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiText3)].ToString().Trim();
             if (istr.Length > 0)
             {
-                idata.lz = istr.Replace(ResourceStrings.ResolveString(-1954544213), ResourceStrings.ResolveString(-1954526145));
+                idata.Text3 = istr.Replace(ResourceStrings.ResolveString(-1954544213), ResourceStrings.ResolveString(-1954526145));
                 used = true;
             }
-            idata.lv = (int)dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiRow1)];
+            idata.Row1 = (int)dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiRow1)];
             if (used)
             {
                 if (iDataTable != null)
                 {
-                    idata.ma = iDataTable.Columns.Add(GetFakturaFieldName((Pelmeto.eImpFaktura)idata.lu), GetFakturaFieldType((Pelmeto.eImpFaktura)idata.lu));
-                    idata.ma.AutoIncrementSeed = (int)idata.lu;
+                    idata.Column = iDataTable.Columns.Add(GetFakturaFieldName((Pelmeto.eImpFaktura)idata.IdPola), GetFakturaFieldType((Pelmeto.eImpFaktura)idata.IdPola));
+                    idata.Column.AutoIncrementSeed = (int)idata.IdPola;
                 }
                 iList.Add(idata);
             }

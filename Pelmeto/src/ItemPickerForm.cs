@@ -13,7 +13,7 @@ public sealed class ItemPickerForm : FrmStandart
 
     public ItemPickerForm()
     {
-        Text = Ln.sLanguageParser(ModuleCode.Zest_Dokumenty);
+        Text = Ln.NazwaModulu(ModuleCode.Zest_Dokumenty);
         ClientSize = new Size(584, 362);
         grid = new GridPodstawowy();
         grid.Location = new Point(12, 12);
@@ -27,7 +27,7 @@ public sealed class ItemPickerForm : FrmStandart
     /// <summary>
     /// The picked document's id; 0 when none is picked.
     /// </summary>
-    public int tn()
+    public int SelectedId()
     {
         GridView view = (GridView)grid.MainView;
         foreach (int handle in view.GetSelectedRows())

@@ -3,7 +3,7 @@
 /// </summary>
 public static class Ln
 {
-    public static string sLanguageParser(ModuleCode kod)
+    public static string NazwaModulu(ModuleCode kod)
     {
         switch (kod)
         {

@@ -47,7 +47,7 @@ public sealed class MainForm : Form
 
     private static void Dodaj(TabControl zakladki, GridPodstawowy grid, ModuleCode kod)
     {
-        TabPage strona = new TabPage(Ln.sLanguageParser(kod));
+        TabPage strona = new TabPage(Ln.NazwaModulu(kod));
         grid.Dock = DockStyle.Fill;
         ((GridView)grid.MainView).OptionsSelection.MultiSelect = true;
         strona.Controls.Add(grid);

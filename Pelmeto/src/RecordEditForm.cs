@@ -53,7 +53,7 @@ public sealed class RecordEditForm : FrmStandart
     private void frmSi_Load(object sender, EventArgs e)
     {
         this.SetValidationRules();
-        this.Text = Ln.sLanguageParser(ModuleCode.Zzzqa_Fak_SzablImp) + ResourceStrings.ResolveString(-1954525518);
+        this.Text = Ln.NazwaModulu(ModuleCode.Zzzqa_Fak_SzablImp) + ResourceStrings.ResolveString(-1954525518);
         switch (this._trybForm)
         {
             case EditMode.Insert:

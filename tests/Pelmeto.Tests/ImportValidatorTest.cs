@@ -23,14 +23,14 @@ public class ImportValidatorTest
     [Fact]
     public void StringFieldJoinsTextsAndBothColumnsOfTheRow()
     {
-        ColumnMapping mapowanie = new ColumnMapping { lu = (int)eImpFaktura.SymbolKh, ls = 1, lt = 2, lx = "<", ly = "|", lz = ">" };
+        ColumnMapping mapowanie = new ColumnMapping { IdPola = (int)eImpFaktura.SymbolKh, Col1 = 1, Col2 = 2, Text1 = "<", Text2 = "|", Text3 = ">" };
         Assert.Equal("<KH1|12,50>", ImportValidator.GetMappedValue(mapowanie, Arkusz(), 2));
     }
 
     [Fact]
     public void DecimalFieldAddsTextsAndColumnsAndRejectsOtherText()
     {
-        ColumnMapping mapowanie = new ColumnMapping { lu = (int)eImpFaktura.CenaTw3, ls = 2, lx = "1", ly = "0.5" };
+        ColumnMapping mapowanie = new ColumnMapping { IdPola = (int)eImpFaktura.CenaTw3, Col1 = 2, Text1 = "1", Text2 = "0.5" };
         Assert.Equal(14.00m, ImportValidator.GetMappedValue(mapowanie, Arkusz(), 2));
         Assert.Throws<FormatException>(() => ImportValidator.GetMappedValue(mapowanie, Arkusz(), 3));
     }

@@ -81,7 +81,7 @@ public class JobsTest : Pomoc
         Assert.Equal(9201, param.IdMag);
         Assert.Equal(9201, param.IdKat);
         Assert.Equal(9201, param.IdFlagi);
-        Assert.Equal(ParamGetDok.FormaPlatn.KredytKupiecki, param.FomraPlatnosci);
+        Assert.Equal(ParamGetDok.FormaPlatn.KredytKupiecki, param.FormaPlatnosci);
         Assert.Equal(@"Uwagi O'Brien \ test", param.Uwagi);
     }
 

@@ -17,10 +17,10 @@ public class ParamGetDokTest : Pomoc
     }
 
     [Theory]
-    [InlineData(ParamGetDok.NoteMergeMode.Jakod_Zrodla, "WL", "ZR", "ZR WL")]
-    [InlineData(ParamGetDok.NoteMergeMode.Jakod_Paramgendok, "WL", "ZR", "WL ZR")]
-    [InlineData(ParamGetDok.NoteMergeMode.Jakod_Paramgendok, "", "ZR", "ZR")]
-    [InlineData(ParamGetDok.NoteMergeMode.Jakopiswkomorkd_Okument, "WL", "ZR", "WL")]
+    [InlineData(ParamGetDok.NoteMergeMode.JakoOddzielnyWiersz, "WL", "ZR", "ZR WL")]
+    [InlineData(ParamGetDok.NoteMergeMode.PoPozycjachZOryginalu, "WL", "ZR", "WL ZR")]
+    [InlineData(ParamGetDok.NoteMergeMode.PoPozycjachZOryginalu, "", "ZR", "ZR")]
+    [InlineData(ParamGetDok.NoteMergeMode.JakoOpisWKomorceDokument, "WL", "ZR", "WL")]
     [InlineData((ParamGetDok.NoteMergeMode)0, "WL", "ZR", "ZR")]
     public void OwnTextMergesWithSourceTextByMode(ParamGetDok.NoteMergeMode tryb, string wlasny, string zrodlo, string wynik)
     {
@@ -38,9 +38,9 @@ public class ParamGetDokTest : Pomoc
     {
         ParamGetDok param = Parametry();
         param.Uwagi = new string('u', 300);
-        param.UwagiMiejsce = (int)ParamGetDok.NoteMergeMode.Jakod_Paramgendok;
+        param.UwagiMiejsce = (int)ParamGetDok.NoteMergeMode.PoPozycjachZOryginalu;
         param.OpisPoz = new string('o', 300);
-        param.OpisPozMiejsce = (int)ParamGetDok.NoteMergeMode.Jakod_Paramgendok;
+        param.OpisPozMiejsce = (int)ParamGetDok.NoteMergeMode.PoPozycjachZOryginalu;
         Assert.Equal(new string('u', 300) + " " + new string('z', 199), param.WstawUwagi(new string('z', 250)));
         Assert.Equal(new string('o', 255), param.WstawOpis(new string('z', 250)));
     }

@@ -62,7 +62,7 @@ public class PartsTest : Pomoc
             DataGridViewRow wiersz = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["ID"] == 9701);
             grid.ClearSelection();
             wiersz.Selected = true;
-            Assert.Equal(9701, okno.tn());
+            Assert.Equal(9701, okno.SelectedId());
         }
     }
 }

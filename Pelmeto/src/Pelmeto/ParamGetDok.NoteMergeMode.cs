@@ -7,9 +7,9 @@ namespace Pelmeto
         /// </summary>
         public enum NoteMergeMode
         {
-            Jakod_Zrodla = 1,
-            Jakod_Paramgendok = 2,
-            Jakopiswkomorkd_Okument = 3
+            JakoOddzielnyWiersz = 1,
+            PoPozycjachZOryginalu = 2,
+            JakoOpisWKomorceDokument = 3
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Pelmeto
         private DateTime Data2m;
         private DateTime Data3m;
         private ParamGetDok.FormaPlatn FormaPlatnm;
-        private ParamGetDok.TerminKredytu TermenKredytum;
+        private ParamGetDok.TerminKredytu TerminKredytum;
         private bool IsPlikm = false;
         private int TypDokZrodlowym = Brak;
         private int IdUzytkownikam = 0;
@@ -112,7 +112,7 @@ namespace Pelmeto
             Uwagism = (string)row[DocumentField.Remarks.ToString()];
             WycofajSkutekMagm = (bool)row[DocumentField.PgWycofajSkutekMag.ToString()];
             DodajNrZrodlowym = (bool)row[DocumentField.AddSourceNumber.ToString()];
-            TermenKredytum = (ParamGetDok.TerminKredytu)row[DocumentField.PgTerminKredytuKup.ToString()];
+            TerminKredytum = (ParamGetDok.TerminKredytu)row[DocumentField.PgTerminKredytuKup.ToString()];
             FormaPlatnm = (ParamGetDok.FormaPlatn)row[DocumentField.PgFormaPlatn.ToString()];
             // Dates are not read back from the table; each session starts with today even though
             // SaveToDatabase writes them.
@@ -128,8 +128,8 @@ namespace Pelmeto
             // source number is added.
             if (IsPlik)
             {
-                // Value 3 is cast to NoteMergeMode later; in WsaOpisOrazUwagi it selects the
-                // own-text case if it equals Jakopiswkomorkd_Okument, otherwise the default, which
+                // Value 3 is cast to NoteMergeMode later; in WstawOpisOrazUwagi it selects the
+                // own-text case if it equals JakoOpisWKomorceDokument, otherwise the default, which
                 // keeps the source text.
                 OpisPozMiejsce = 3;
                 UwagiMiejsce = 3;
@@ -189,11 +189,11 @@ namespace Pelmeto
         {
             switch (item)
             {
-                case NoteMergeMode.Jakod_Zrodla:
+                case NoteMergeMode.JakoOddzielnyWiersz:
                     return "Jako oddzielny wiersz";
-                case NoteMergeMode.Jakod_Paramgendok:
+                case NoteMergeMode.PoPozycjachZOryginalu:
                     return "Po pozycjach z oryginału";
-                case NoteMergeMode.Jakopiswkomorkd_Okument:
+                case NoteMergeMode.JakoOpisWKomorceDokument:
                     return "W komórce Dokument";
                 default:
                     break;
@@ -290,7 +290,7 @@ namespace Pelmeto
                     + ", " + DocumentField.PgIdFlagi + " = " + IdFlagim
                     + ", " + DocumentField.PgWycofajSkutekMag + " = " + PropertyNames.b(WycofajSkutekMagm)
                     + ", " + DocumentField.AddSourceNumber + " = " + PropertyNames.b(DodajNrZrodlowym)
-                    + ", " + DocumentField.PgTerminKredytuKup + " = " + ((int)TermenKredytum)
+                    + ", " + DocumentField.PgTerminKredytuKup + " = " + ((int)TerminKredytum)
                     + ", " + DocumentField.PgOpisPoz + " = " + PropertyNames.s(OpisPozm)
                     + ", " + DocumentField.PgOpisPozMiejsce + " = " + OpisPozMiejscem
                     + ", " + DocumentField.Remarks + " = " + PropertyNames.s(Uwagism)
@@ -314,7 +314,7 @@ namespace Pelmeto
         /// </summary>
         public string WstawUwagi(string uwagiZrodlo)
         {
-            string wyn = WsaOpisOrazUwagi(uwagiZrodlo, Uwagism, (NoteMergeMode)UwagiMiejsce);
+            string wyn = WstawOpisOrazUwagi(uwagiZrodlo, Uwagism, (NoteMergeMode)UwagiMiejsce);
             // Example: 300 own characters plus a space plus 250 source characters gives 551, which
             // is cut to the first 500.
             if (wyn.Length > 500)
@@ -330,7 +330,7 @@ namespace Pelmeto
         /// </summary>
         public string WstawOpis(string opisZrodlo)
         {
-            string wyn = WsaOpisOrazUwagi(opisZrodlo, OpisPozm, (NoteMergeMode)OpisPozMiejsce);
+            string wyn = WstawOpisOrazUwagi(opisZrodlo, OpisPozm, (NoteMergeMode)OpisPozMiejsce);
             if (wyn.Length > 255)
             {
                 wyn = wyn.Substring(0, 255);
@@ -378,21 +378,21 @@ namespace Pelmeto
         /// Both strings must be non-null because Length is read; a separating space is added only
         /// when both are non-empty.
         /// </summary>
-        private static string WsaOpisOrazUwagi(string _opisZrodlo, string _opisWlasny, NoteMergeMode _miejsceOpisu)
+        private static string WstawOpisOrazUwagi(string _opisZrodlo, string _opisWlasny, NoteMergeMode _miejsceOpisu)
         {
             string opisPoz;
             switch (_miejsceOpisu)
             {
-                case NoteMergeMode.Jakod_Paramgendok:
+                case NoteMergeMode.PoPozycjachZOryginalu:
                     // Own text first, then source text; for example "A" and "B" become "A B",
                     // while "A" and "" become "A".
                     opisPoz = _opisWlasny + ((_opisZrodlo.Length > 0 && _opisWlasny.Length > 0) ? " " : string.Empty) + _opisZrodlo;
                     break;
-                case NoteMergeMode.Jakod_Zrodla:
+                case NoteMergeMode.JakoOddzielnyWiersz:
                     // Source text first, then own text.
                     opisPoz = _opisZrodlo + ((_opisZrodlo.Length > 0 && _opisWlasny.Length > 0) ? " " : string.Empty) + _opisWlasny;
                     break;
-                case NoteMergeMode.Jakopiswkomorkd_Okument:
+                case NoteMergeMode.JakoOpisWKomorceDokument:
                     // The source text is dropped completely in this mode.
                     opisPoz = _opisWlasny;
                     break;
@@ -587,15 +587,15 @@ namespace Pelmeto
         {
             get
             {
-                return TermenKredytum;
+                return TerminKredytum;
             }
             set
             {
-                TermenKredytum = value;
+                TerminKredytum = value;
             }
         }
 
-        public ParamGetDok.FormaPlatn FomraPlatnosci
+        public ParamGetDok.FormaPlatn FormaPlatnosci
         {
             get
             {
