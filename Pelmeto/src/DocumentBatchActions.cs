@@ -27,9 +27,9 @@ internal sealed partial class DocumentBatchActions : SferaU
 
         if (subiekt != null)
         {
-            var sl0_ =
+            var sql =
                 $@"{ResourceStrings.ResolveString(-1954525598)}{ModuleCode.Zzzqa_Fak_Ustawienia}{ResourceStrings.ResolveString(-1954525343)}{LabelResources.AppSettingKey.Id}{ResourceStrings.ResolveString(-1954526166)}";
-            var drU = MsSqlU.ExeComToDataRow(sl0_);
+            var drU = MsSqlU.ExeComToDataRow(sql);
             // An empty license key skips the tax id check, so the connection is returned.
             if (drU != null &&
                 drU[LabelResources.AppSettingKey.LicenseKey.ToString()].ToString().Length > 0 &&
@@ -48,9 +48,9 @@ internal sealed partial class DocumentBatchActions : SferaU
     /// values in the log line up in one column; text already 28 or more characters long is not
     /// padded.
     /// </summary>
-    public static string PadWithDots(string eActionType)
+    public static string PadWithDots(string label)
     {
-        return (eActionType + ResourceStrings.ResolveString(-1954526145)).PadRight(28, '.') +
+        return (label + ResourceStrings.ResolveString(-1954526145)).PadRight(28, '.') +
                ResourceStrings.ResolveString(-1954526145);
     }
 
@@ -61,12 +61,12 @@ internal sealed partial class DocumentBatchActions : SferaU
     public static void BuildDocumentReport(object sender, DoWorkEventArgs e)
     {
         var worker = sender as WorkerPasek;
-        var dt = ((List<object>)worker!.ListaObiektow)[0] as DataTable;
-        var param = ((List<object>)worker.ListaObiektow)[1] as ParamGetDok;
+        var dt = worker!.ListaObiektow[0] as DataTable;
+        var param = worker.ListaObiektow[1] as ParamGetDok;
 
-        var sl0_ =
+        var sql =
             $@"{ResourceStrings.ResolveString(-1954525598)}{ModuleCode.Zzzqa_Fak_Ustawienia}{ResourceStrings.ResolveString(-1954525343)}{LabelResources.AppSettingKey.Id}{ResourceStrings.ResolveString(-1954526166)}";
-        var drU = MsSqlU.ExeComToDataRow(sl0_);
+        var drU = MsSqlU.ExeComToDataRow(sql);
         // The stored setting means "errors only", so logiAll is its negation; when it is false, a
         // row's header line is written only if that row fails.
         var logiAll = (bool)drU[LabelResources.AppSettingKey.UsLogiTylkoBledy.ToString()] == false;
@@ -132,17 +132,17 @@ internal sealed partial class DocumentBatchActions : SferaU
         sb.AppendLine();
 
         var iSuccess = 0;
-        var iSuccessKh = 0;
-        var iBledy = 0;
+        var iErrors = 0;
+        var iSteps = 0;
         var iCount = dt.Rows.Count;
 
         foreach (DataRow drInsert in dt.Rows)
         {
-            // iBledy goes up twice per row, once here and once when the row finishes, so (iBledy +
+            // iSteps goes up twice per row, once here and once when the row finishes, so (iSteps +
             // 1) / 2 + 1 is the 1-based row number: row 1 gives 1/2+1 = 1, and row 2 starts with
-            // iBledy 2, giving 3/2+1 = 2.
+            // iSteps 2, giving 3/2+1 = 2.
             var infoProc =
-                $@"{ResourceStrings.ResolveString(-1954537968)}{(iBledy = iBledy + 1) / 2 + 1}{ResourceStrings.ResolveString(-1954538014)}{iCount}{ResourceStrings.ResolveString(-1954537996)}{drInsert[ImportValidator.GetFakturaFieldName(eImpFaktura.SymbolKh)]}";
+                $@"{ResourceStrings.ResolveString(-1954537968)}{(iSteps = iSteps + 1) / 2 + 1}{ResourceStrings.ResolveString(-1954538014)}{iCount}{ResourceStrings.ResolveString(-1954537996)}{drInsert[ImportValidator.GetFakturaFieldName(eImpFaktura.SymbolKh)]}";
 
             SuDokument dok = null;
             // The session's current warehouse is saved here and put back after the row, because it
@@ -157,7 +157,7 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                 // Two steps per row times 50 spans 0 to 100: with 4 rows, row 2 reports 3*50/4 =
                 // 37 at its start and 4*50/4 = 50 at its end.
-                worker.ReportProgress(iBledy * 50 / iCount, infoProc);
+                worker.ReportProgress(iSteps * 50 / iCount, infoProc);
 
                 var idKh = DocumentUtils.tab.GetIdKhBySymbol(
                     (string)drInsert[ImportValidator.GetFakturaFieldName(eImpFaktura.SymbolKh)]);
@@ -210,7 +210,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                     dok.KategoriaId = param.IdKat;
                 }
 
-                var lastRow = false;
+                var itemError = false;
                 // Item groups sit 10 enum values apart, starting at SymbolTw1 and ending at 201:
                 // +0 is the item symbol, +1 the quantity, +2 the net price. A group whose symbol
                 // column is missing or empty is skipped.
@@ -283,7 +283,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                                 // Marks the row as having an item that could not be added; the
                                 // document is still saved, but the row is counted with the
                                 // failures further down.
-                                lastRow = true;
+                                itemError = true;
                                 sb.AppendLine(
                                     $@"{LogiU.cLista}{ResourceStrings.ResolveString(-1954538019)}{symbTw}{ResourceStrings.ResolveString(-1954525518)}{ex.Message}");
                             }
@@ -341,7 +341,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                     }
 
                     iSuccess++;
-                    worker.ReportProgress(((iBledy = iBledy + 1) * 50) / iCount,
+                    worker.ReportProgress(((iSteps = iSteps + 1) * 50) / iCount,
                         infoProc + Environment.NewLine + ResourceStrings.ResolveString(-1954538550) + dok.NumerPelny);
 
                     // The flag is set only after the first successful save and needs one more save
@@ -362,11 +362,11 @@ internal sealed partial class DocumentBatchActions : SferaU
                     throw new Exception(ResourceStrings.ResolveString(-1954538580));
                 }
 
-                // A saved document whose row had an item error is still counted in iSuccessKh, the
+                // A saved document whose row had an item error is still counted in iErrors, the
                 // same counter as failed rows.
-                if (lastRow)
+                if (itemError)
                 {
-                    iSuccessKh++;
+                    iErrors++;
                 }
             }
             catch (Exception ex)
@@ -378,12 +378,12 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                 sb.AppendLine(LogiU.cLista + MsgU.ErrorSfera(ex, false));
 
-                worker.ReportProgress(((iBledy = iBledy + 1) * 50) / iCount,
+                worker.ReportProgress(((iSteps = iSteps + 1) * 50) / iCount,
                     infoProc + Environment.NewLine + ResourceStrings.ResolveString(-1954518899));
 
-                // iSuccessKh counts rows that need attention, failed or partial. Any nonzero count
+                // iErrors counts rows that need attention, failed or partial. Any nonzero count
                 // makes the last argument of UtworzPlik false, whatever the stored setting.
-                iSuccessKh++;
+                iErrors++;
             }
             finally
             {
@@ -412,15 +412,15 @@ internal sealed partial class DocumentBatchActions : SferaU
                     $@"{ResourceStrings.ResolveString(-1954538635)}{iSuccess}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
             }
 
-            if (iSuccessKh > 0)
+            if (iErrors > 0)
             {
                 sb.AppendLine(
-                    $@"{ResourceStrings.ResolveString(-1954538715)}{iSuccessKh}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
+                    $@"{ResourceStrings.ResolveString(-1954538715)}{iErrors}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
             }
         }
 
         LogiU.UtworzPlik(ResourceStrings.ResolveString(-1954538836), sb,
-            iSuccessKh <= 0 && (bool)drU[LabelResources.AppSettingKey.UsLogiNieOtwPliku.ToString()]);
+            iErrors <= 0 && (bool)drU[LabelResources.AppSettingKey.UsLogiNieOtwPliku.ToString()]);
     }
 
     /// <summary>
@@ -431,15 +431,15 @@ internal sealed partial class DocumentBatchActions : SferaU
     {
         var context = new ImportContext();
         var worker = sender as WorkerPasek;
-        var dtInsert = ((List<object>)worker!.ListaObiektow)[0] as DataTable;
-        var colNazwy = (List<ColumnMapping>)((List<object>)worker.ListaObiektow)[1];
-        var id = (int)((List<object>)worker.ListaObiektow)[2];
-        var paths = (string[])((List<object>)worker.ListaObiektow)[3];
-        context.ProgressGrid = (GridPodstawowy)((List<object>)worker.ListaObiektow)[4];
+        var dtInsert = worker!.ListaObiektow[0] as DataTable;
+        var colNazwy = (List<ColumnMapping>)worker.ListaObiektow[1];
+        var id = (int)worker.ListaObiektow[2];
+        var paths = (string[])worker.ListaObiektow[3];
+        context.ProgressGrid = (GridPodstawowy)worker.ListaObiektow[4];
 
-        var sl0_ =
+        var sql =
             $@"{ResourceStrings.ResolveString(-1954525598)}{ModuleCode.Zzzqa_Fak_SzablImp}{ResourceStrings.ResolveString(-1954525343)}{LabelResources.SheetSettingKey.Id}{ResourceStrings.ResolveString(-1954525321)}{id}";
-        var drSzablon = MsSqlU.ExeComToDataRow(sl0_);
+        var drSzablon = MsSqlU.ExeComToDataRow(sql);
         // First data row of each sheet, taken from the template; rows before it are skipped.
         var firstrow = (int)drSzablon[LabelResources.SheetSettingKey.SiFirstRow.ToString()];
 
@@ -447,9 +447,9 @@ internal sealed partial class DocumentBatchActions : SferaU
         // this worker thread.
         Action<DataRow> addRow = context.AddRow;
 
-        sl0_ =
+        sql =
             $@"{ResourceStrings.ResolveString(-1954525598)}{ModuleCode.Zzzqa_Fak_Ustawienia}{ResourceStrings.ResolveString(-1954525343)}{LabelResources.AppSettingKey.Id}{ResourceStrings.ResolveString(-1954526166)}";
-        var drU = MsSqlU.ExeComToDataRow(sl0_);
+        var drU = MsSqlU.ExeComToDataRow(sql);
 
         context.Log = LogiU.Naglowek(ResourceStrings.ResolveString(-1954538876));
         context.Log.AppendLine(ResourceStrings.ResolveString(-1954538910) +
@@ -680,12 +680,12 @@ internal sealed partial class DocumentBatchActions : SferaU
     public static void CreateLinkedDocuments(object sender, DoWorkEventArgs e)
     {
         var worker = sender as WorkerPasek;
-        var drs = ((List<object>)worker!.ListaObiektow)[0] as DataRow[];
-        var param = ((List<object>)worker.ListaObiektow)[1] as ParamGetDok;
+        var drs = worker!.ListaObiektow[0] as DataRow[];
+        var param = worker.ListaObiektow[1] as ParamGetDok;
 
-        var sl0_ =
+        var sql =
             $@"{ResourceStrings.ResolveString(-1954525598)}{ModuleCode.Zzzqa_Fak_Ustawienia}{ResourceStrings.ResolveString(-1954525343)}{LabelResources.AppSettingKey.Id}{ResourceStrings.ResolveString(-1954526166)}";
-        var drU = MsSqlU.ExeComToDataRow(sl0_);
+        var drU = MsSqlU.ExeComToDataRow(sql);
         var logiAll = (bool)drU[LabelResources.AppSettingKey.UsLogiTylkoBledy.ToString()] == false;
 
         var sb = LogiU.Naglowek(ResourceStrings.ResolveString(-1954539556));
@@ -758,8 +758,8 @@ internal sealed partial class DocumentBatchActions : SferaU
         sb.AppendLine();
 
         var iSuccess = 0;
-        var iSuccessKh = 0;
         var iErrors = 0;
+        var iSteps = 0;
         var iCount = drs.Length;
 
         foreach (var dataRow in drs)
@@ -767,15 +767,14 @@ internal sealed partial class DocumentBatchActions : SferaU
             var infoProc = string.Empty;
             if (param.IsKh)
             {
-                // Same two-steps-per-row counter as in BuildDocumentReport; iErrors counts steps,
-                // not errors.
+                // Same two-steps-per-row counter as in BuildDocumentReport.
                 infoProc =
-                    $@"{ResourceStrings.ResolveString(-1954537968)}{(iErrors = iErrors + 1) / 2 + 1}{ResourceStrings.ResolveString(-1954538014)}{iCount}{ResourceStrings.ResolveString(-1954537996)}{dataRow[DocumentUtils.Get(DocumentUtils.adr.Symbol)]}";
+                    $@"{ResourceStrings.ResolveString(-1954537968)}{(iSteps = iSteps + 1) / 2 + 1}{ResourceStrings.ResolveString(-1954538014)}{iCount}{ResourceStrings.ResolveString(-1954537996)}{dataRow[DocumentUtils.Get(DocumentUtils.adr.Symbol)]}";
             }
             else
             {
                 infoProc =
-                    $@"{ResourceStrings.ResolveString(-1954539681)}{(iErrors = iErrors + 1) / 2 + 1}{ResourceStrings.ResolveString(-1954538014)}{iCount}{ResourceStrings.ResolveString(-1954537996)}{dataRow[DocumentUtils.Get(DocumentUtils.DocumentColumn.NumerPelny)]}";
+                    $@"{ResourceStrings.ResolveString(-1954539681)}{(iSteps = iSteps + 1) / 2 + 1}{ResourceStrings.ResolveString(-1954538014)}{iCount}{ResourceStrings.ResolveString(-1954537996)}{dataRow[DocumentUtils.Get(DocumentUtils.DocumentColumn.NumerPelny)]}";
             }
 
             SuDokument dok = null, zrd = null;
@@ -787,7 +786,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                     sb.AppendLine(LogiU.cPocz + infoProc);
                 }
 
-                worker.ReportProgress(iErrors * 50 / iCount, infoProc);
+                worker.ReportProgress(iSteps * 50 / iCount, infoProc);
 
                 if (param.IsKh)
                 {
@@ -924,9 +923,9 @@ internal sealed partial class DocumentBatchActions : SferaU
                 {
                     if (param.TerminKredytuKup == ParamGetDok.TerminKredytu.JakParamKh)
                     {
-                        var sl0 =
+                        var sqlTermin =
                             $@"{ResourceStrings.ResolveString(-1954525300)}{DocumentUtils.kh.kh_TerminPlatnosci}{ResourceStrings.ResolveString(-1954525294)}{DocumentUtils.QueryField.kh__Kontrahent}{ResourceStrings.ResolveString(-1954525343)}{DocumentUtils.kh.kh_Id}{ResourceStrings.ResolveString(-1954525321)}{idKh}";
-                        var termin = MsSqlU.ExeComToInt(sl0);
+                        var termin = MsSqlU.ExeComToInt(sqlTermin);
                         // Contractor term codes 1, 2 and 3 give 7, 14 and 30 days from today; any
                         // other code keeps Data3.
                         if (termin == 1)
@@ -1035,7 +1034,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                     }
 
                     iSuccess++;
-                    worker.ReportProgress(((iErrors = iErrors + 1) * 50) / iCount,
+                    worker.ReportProgress(((iSteps = iSteps + 1) * 50) / iCount,
                         infoProc + Environment.NewLine + ResourceStrings.ResolveString(-1954538550) + dok.NumerPelny);
 
                     // -1 copies the source's flag, 0 clears the flag, and any other id is looked
@@ -1072,10 +1071,10 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                 sb.AppendLine(LogiU.cLista + MsgU.ErrorSfera(ex, false));
 
-                worker.ReportProgress(((iErrors = iErrors + 1) * 50) / iCount,
+                worker.ReportProgress(((iSteps = iSteps + 1) * 50) / iCount,
                     infoProc + Environment.NewLine + ResourceStrings.ResolveString(-1954518899));
 
-                iSuccessKh++;
+                iErrors++;
             }
             finally
             {
@@ -1109,10 +1108,10 @@ internal sealed partial class DocumentBatchActions : SferaU
                     $@"{ResourceStrings.ResolveString(-1954538635)}{iSuccess}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
             }
 
-            if (iSuccessKh > 0)
+            if (iErrors > 0)
             {
                 sb.AppendLine(
-                    $@"{ResourceStrings.ResolveString(-1954538715)}{iSuccessKh}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
+                    $@"{ResourceStrings.ResolveString(-1954538715)}{iErrors}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
             }
         }
         else
@@ -1123,15 +1122,15 @@ internal sealed partial class DocumentBatchActions : SferaU
                     $@"{ResourceStrings.ResolveString(-1954539718)}{iSuccess}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
             }
 
-            if (iSuccessKh > 0)
+            if (iErrors > 0)
             {
                 sb.AppendLine(
-                    $@"{ResourceStrings.ResolveString(-1954539799)}{iSuccessKh}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
+                    $@"{ResourceStrings.ResolveString(-1954539799)}{iErrors}{ResourceStrings.ResolveString(-1954538014)}{iCount}");
             }
         }
 
         LogiU.UtworzPlik(ResourceStrings.ResolveString(-1954539928), sb,
-            iSuccessKh <= 0 && (bool)drU[LabelResources.AppSettingKey.UsLogiNieOtwPliku.ToString()]);
+            iErrors <= 0 && (bool)drU[LabelResources.AppSettingKey.UsLogiNieOtwPliku.ToString()]);
     }
 
     private sealed partial class ImportContext

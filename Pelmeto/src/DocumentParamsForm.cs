@@ -48,7 +48,7 @@ public sealed class DocumentParamsForm : FrmStandart
     #region Kod generowany przez Projektanta składników
 
     private DevExpress.XtraEditors.LookUpEdit lookUpEdit1;
-    private DevExpress.XtraEditors.CheckEdit m_checkFlaga;
+    private DevExpress.XtraEditors.CheckEdit m_checkWycofajSkutekMag;
     public DevExpress.XtraEditors.LabelControl SourceDocLabel;
     public DevExpress.XtraEditors.LabelControl CreditTermLabel;
     private DevExpress.XtraEditors.DateEdit dateEdit1;
@@ -64,12 +64,12 @@ public sealed class DocumentParamsForm : FrmStandart
     public DevExpress.XtraEditors.LabelControl DocumentTypeLabel;
     public DevExpress.XtraEditors.LabelControl WarehouseLabel;
     public DevExpress.XtraEditors.LookUpEdit warehouseLookUp;
-    private DevExpress.XtraEditors.CheckEdit m_checkEditUwaga;
+    private DevExpress.XtraEditors.CheckEdit m_checkDodajNrZrodlowy;
     public DevExpress.XtraEditors.LabelControl RemarksPlaceLabel;
     private Pelmeto.Utils.CustomRadioGroup m_radioGroup1;
     private DevExpress.XtraEditors.TextEdit textEditOpisPoz;
     public DevExpress.XtraEditors.LabelControl RemarksLabel;
-    private DevExpress.XtraEditors.TextEdit textEditPodmiotPlatnika;
+    private DevExpress.XtraEditors.TextEdit textEditUwagi;
     private Pelmeto.Utils.CustomRadioGroup customRadioGroup1;
     private DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider dxValidationProvider1;
     private DevExpress.XtraEditors.ImageComboBoxEdit cmbFlagi;
@@ -90,7 +90,7 @@ public sealed class DocumentParamsForm : FrmStandart
         DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
         DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
         this.lookUpEdit1 = new DevExpress.XtraEditors.LookUpEdit();
-        this.m_checkFlaga = new DevExpress.XtraEditors.CheckEdit();
+        this.m_checkWycofajSkutekMag = new DevExpress.XtraEditors.CheckEdit();
         this.SourceDocLabel = new DevExpress.XtraEditors.LabelControl();
         this.CreditTermLabel = new DevExpress.XtraEditors.LabelControl();
         this.dateEdit1 = new DevExpress.XtraEditors.DateEdit();
@@ -105,10 +105,10 @@ public sealed class DocumentParamsForm : FrmStandart
         this.cmbFormaPlatn = new DevExpress.XtraEditors.ImageComboBoxEdit();
         this.customRadioGroup1 = new Pelmeto.Utils.CustomRadioGroup();
         this.RemarksLabel = new DevExpress.XtraEditors.LabelControl();
-        this.textEditPodmiotPlatnika = new DevExpress.XtraEditors.TextEdit();
+        this.textEditUwagi = new DevExpress.XtraEditors.TextEdit();
         this.m_radioGroup1 = new Pelmeto.Utils.CustomRadioGroup();
         this.RemarksPlaceLabel = new DevExpress.XtraEditors.LabelControl();
-        this.m_checkEditUwaga = new DevExpress.XtraEditors.CheckEdit();
+        this.m_checkDodajNrZrodlowy = new DevExpress.XtraEditors.CheckEdit();
         this.WarehouseLabel = new DevExpress.XtraEditors.LabelControl();
         this.warehouseLookUp = new DevExpress.XtraEditors.LookUpEdit();
         this.FlagLabel = new DevExpress.XtraEditors.LabelControl();
@@ -120,7 +120,7 @@ public sealed class DocumentParamsForm : FrmStandart
         this._controlLabelText = new DevExpress.XtraEditors.TextEdit();
         this.cmbTerminKredytu = new DevExpress.XtraEditors.ImageComboBoxEdit();
         ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit1.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.m_checkFlaga.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.m_checkWycofajSkutekMag.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit1.Properties.VistaTimeProperties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit1.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEditP.Properties.VistaTimeProperties)).BeginInit();
@@ -132,9 +132,9 @@ public sealed class DocumentParamsForm : FrmStandart
         this.groupControl1.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.cmbFormaPlatn.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.customRadioGroup1.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textEditPodmiotPlatnika.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textEditUwagi.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.m_radioGroup1.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.m_checkEditUwaga.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.m_checkDodajNrZrodlowy.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.warehouseLookUp.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.categoryLookUp.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.textEditOpisPoz.Properties)).BeginInit();
@@ -176,13 +176,13 @@ public sealed class DocumentParamsForm : FrmStandart
         this.lookUpEdit1.Visible = false;
         this.lookUpEdit1.EditValueChanged += new System.EventHandler(this.LookUpEdit1_EditValueChanged);
         // 
-        // m_checkFlaga
+        // m_checkWycofajSkutekMag
         // 
-        this.m_checkFlaga.Location = new System.Drawing.Point(151, 303);
-        this.m_checkFlaga.Name = "m_checkFlaga";
-        this.m_checkFlaga.Properties.Caption = "wycofaj skutek z magazynu";
-        this.m_checkFlaga.Size = new System.Drawing.Size(266, 19);
-        this.m_checkFlaga.TabIndex = 758;
+        this.m_checkWycofajSkutekMag.Location = new System.Drawing.Point(151, 303);
+        this.m_checkWycofajSkutekMag.Name = "m_checkWycofajSkutekMag";
+        this.m_checkWycofajSkutekMag.Properties.Caption = "wycofaj skutek z magazynu";
+        this.m_checkWycofajSkutekMag.Size = new System.Drawing.Size(266, 19);
+        this.m_checkWycofajSkutekMag.TabIndex = 758;
         // 
         // SourceDocLabel
         // 
@@ -298,10 +298,10 @@ public sealed class DocumentParamsForm : FrmStandart
         this.groupControl1.Controls.Add(this.cmbFormaPlatn);
         this.groupControl1.Controls.Add(this.customRadioGroup1);
         this.groupControl1.Controls.Add(this.RemarksLabel);
-        this.groupControl1.Controls.Add(this.textEditPodmiotPlatnika);
+        this.groupControl1.Controls.Add(this.textEditUwagi);
         this.groupControl1.Controls.Add(this.m_radioGroup1);
         this.groupControl1.Controls.Add(this.RemarksPlaceLabel);
-        this.groupControl1.Controls.Add(this.m_checkEditUwaga);
+        this.groupControl1.Controls.Add(this.m_checkDodajNrZrodlowy);
         this.groupControl1.Controls.Add(this.WarehouseLabel);
         this.groupControl1.Controls.Add(this.warehouseLookUp);
         this.groupControl1.Controls.Add(this.FlagLabel);
@@ -309,7 +309,7 @@ public sealed class DocumentParamsForm : FrmStandart
         this.groupControl1.Controls.Add(this.DocumentTypeLabel);
         this.groupControl1.Controls.Add(this.DocumentTypeLookUp);
         this.groupControl1.Controls.Add(this.IssueDateLabel);
-        this.groupControl1.Controls.Add(this.m_checkFlaga);
+        this.groupControl1.Controls.Add(this.m_checkWycofajSkutekMag);
         this.groupControl1.Controls.Add(this.CategoryLabel);
         this.groupControl1.Controls.Add(this.dateEditZ);
         this.groupControl1.Controls.Add(this.Date2Label);
@@ -372,13 +372,13 @@ public sealed class DocumentParamsForm : FrmStandart
         this.RemarksLabel.TabIndex = 855;
         this.RemarksLabel.Text = "Uwagi:";
         // 
-        // textEditPodmiotPlatnika
+        // textEditUwagi
         // 
-        this.textEditPodmiotPlatnika.Location = new System.Drawing.Point(153, 229);
-        this.textEditPodmiotPlatnika.Name = "textEditPodmiotPlatnika";
-        this.textEditPodmiotPlatnika.Properties.MaxLength = 500;
-        this.textEditPodmiotPlatnika.Size = new System.Drawing.Size(496, 20);
-        this.textEditPodmiotPlatnika.TabIndex = 856;
+        this.textEditUwagi.Location = new System.Drawing.Point(153, 229);
+        this.textEditUwagi.Name = "textEditUwagi";
+        this.textEditUwagi.Properties.MaxLength = 500;
+        this.textEditUwagi.Size = new System.Drawing.Size(496, 20);
+        this.textEditUwagi.TabIndex = 856;
         // 
         // m_radioGroup1
         // 
@@ -406,13 +406,13 @@ public sealed class DocumentParamsForm : FrmStandart
         this.RemarksPlaceLabel.TabIndex = 852;
         this.RemarksPlaceLabel.Text = "Pokaż uwagi:";
         // 
-        // m_checkEditUwaga
+        // m_checkDodajNrZrodlowy
         // 
-        this.m_checkEditUwaga.Location = new System.Drawing.Point(151, 278);
-        this.m_checkEditUwaga.Name = "m_checkEditUwaga";
-        this.m_checkEditUwaga.Properties.Caption = "Pokaż datę zapłaty";
-        this.m_checkEditUwaga.Size = new System.Drawing.Size(266, 19);
-        this.m_checkEditUwaga.TabIndex = 851;
+        this.m_checkDodajNrZrodlowy.Location = new System.Drawing.Point(151, 278);
+        this.m_checkDodajNrZrodlowy.Name = "m_checkDodajNrZrodlowy";
+        this.m_checkDodajNrZrodlowy.Properties.Caption = "Pokaż datę zapłaty";
+        this.m_checkDodajNrZrodlowy.Size = new System.Drawing.Size(266, 19);
+        this.m_checkDodajNrZrodlowy.TabIndex = 851;
         // 
         // WarehouseLabel
         // 
@@ -535,7 +535,7 @@ public sealed class DocumentParamsForm : FrmStandart
         this.Controls.SetChildIndex(this.SourceDocLabel, 0);
         this.Controls.SetChildIndex(this.groupControl1, 0);
         ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit1.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.m_checkFlaga.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.m_checkWycofajSkutekMag.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit1.Properties.VistaTimeProperties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit1.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEditP.Properties.VistaTimeProperties)).EndInit();
@@ -547,9 +547,9 @@ public sealed class DocumentParamsForm : FrmStandart
         this.groupControl1.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.cmbFormaPlatn.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.customRadioGroup1.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textEditPodmiotPlatnika.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textEditUwagi.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.m_radioGroup1.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.m_checkEditUwaga.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.m_checkDodajNrZrodlowy.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.warehouseLookUp.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.categoryLookUp.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.textEditOpisPoz.Properties)).EndInit();
@@ -646,11 +646,11 @@ public sealed class DocumentParamsForm : FrmStandart
         // If the bound IdFlagi is not among the items, the first flag is selected.
         if (cmbFlagi.SelectedIndex < 0) this.cmbFlagi.SelectedIndex = 0;
         this.textEditOpisPoz.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.OpisPoz));
-        this.textEditPodmiotPlatnika.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.Uwagi));
+        this.textEditUwagi.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.Uwagi));
         this.m_radioGroup1.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.OpisPozMiejsce));
         this.customRadioGroup1.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.UwagiMiejsce));
-        this.m_checkEditUwaga.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.DodajNrZrodlowy));
-        this.m_checkFlaga.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.WycofajSkutekMag));
+        this.m_checkDodajNrZrodlowy.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.DodajNrZrodlowy));
+        this.m_checkWycofajSkutekMag.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.WycofajSkutekMag));
         this.dateEditZ.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.DataWystaw));
         this.dateEditP.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.Data2));
         this.dateEdit1.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.Data3));
@@ -662,7 +662,7 @@ public sealed class DocumentParamsForm : FrmStandart
         {
             m_radioGroup1.Visible = false;
             customRadioGroup1.Visible = false;
-            m_checkEditUwaga.Visible = false;
+            m_checkDodajNrZrodlowy.Visible = false;
         }
     }
 
@@ -737,7 +737,7 @@ where dok." + DocumentUtils.DocumentColumn.ID + @" = " + idDok;
         dateEditP.Visible = Date2Label.Text.Length > 0;
         Date2Label.Visible = dateEditP.Visible;
         // The option to withdraw the warehouse effect is offered only for the sprzZ type.
-        m_checkFlaga.Visible = type == DocumentUtils.DocumentType.sprzZ;
+        m_checkWycofajSkutekMag.Visible = type == DocumentUtils.DocumentType.sprzZ;
     }
 
     private void LookUpEdit1_EditValueChanged(object sender, EventArgs e)

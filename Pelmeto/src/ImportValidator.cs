@@ -1115,13 +1115,13 @@ internal sealed class ImportValidator
     /// </summary>
     static private string CheckDecimalRange(object vObj, decimal minLiczba, decimal maxLiczba)
     {
-        decimal vInt = (decimal)vObj;
+        decimal vDecimal = (decimal)vObj;
         string result;
-        if (vInt > maxLiczba)
+        if (vDecimal > maxLiczba)
         {
             result = ResourceStrings.ResolveString(-1954543787) + maxLiczba.ToString(ResourceStrings.ResolveString(-1954543967));
         }
-        else if (vInt < minLiczba)
+        else if (vDecimal < minLiczba)
         {
             result = ResourceStrings.ResolveString(-1954543844) + minLiczba.ToString(ResourceStrings.ResolveString(-1954543967));
         }
@@ -1137,9 +1137,9 @@ internal sealed class ImportValidator
     /// </summary>
     static private string CheckDecimalMin(object vObj, decimal minLiczba)
     {
-        decimal vInt = (decimal)vObj;
+        decimal vDecimal = (decimal)vObj;
         string result;
-        if (vInt < minLiczba)
+        if (vDecimal < minLiczba)
         {
             result = ResourceStrings.ResolveString(-1954543844) + minLiczba.ToString(ResourceStrings.ResolveString(-1954543967));
         }
@@ -1290,14 +1290,14 @@ internal sealed class ImportValidator
     static public bool ValidateKontrahentColumns(DataRow dr)
     {
         bool result = true;
-        string dataColumnType = string.Empty;
+        string error = string.Empty;
         dr.ClearErrors();
         foreach (DataColumn dc in dr.Table.Columns)
         {
-            dataColumnType = ValidateKontrahentValue((Pelmeto.eImpKontrahent)(int)dc.AutoIncrementSeed, dr[dc]);
-            if (dataColumnType.Length > 0)
+            error = ValidateKontrahentValue((Pelmeto.eImpKontrahent)(int)dc.AutoIncrementSeed, dr[dc]);
+            if (error.Length > 0)
             {
-                dr.SetColumnError(dc, dataColumnType);
+                dr.SetColumnError(dc, error);
                 result = false;
             }
         }
@@ -1402,7 +1402,6 @@ internal sealed class ImportValidator
                 break;
             case Pelmeto.eImpTowary.StawkaVatSprzedazy:
             case Pelmeto.eImpTowary.StawkaVatZakupu:
-                object vObj3 = vObj;
                 List<string> allowed = new List<string>();
                 string comStr = ResourceStrings.ResolveString(-1954525300) + DocumentUtils.vat.Vat_nieokreslony
                                         + ResourceStrings.ResolveString(-1954525659) + DocumentUtils.vat.Vat_0_procent
@@ -1413,7 +1412,7 @@ internal sealed class ImportValidator
                     allowed.Add((string)dr[DocumentUtils.vat.Vat_0_procent.ToString()]);
                     allowed.Add((string)dr[DocumentUtils.vat.Vat_nieokreslony.ToString()]);
                 }
-                result = CheckAllowedValues(vObj3, allowed);
+                result = CheckAllowedValues(vObj, allowed);
                 break;
             case Pelmeto.eImpTowary.Pkwiu:
                 result = CheckTextLength(vObj, 0, 20);
@@ -1553,14 +1552,14 @@ internal sealed class ImportValidator
     static public bool ValidateTowaryColumns(DataRow dr)
     {
         bool result = true;
-        string dataColumnType = string.Empty;
+        string error = string.Empty;
         dr.ClearErrors();
         foreach (DataColumn dc in dr.Table.Columns)
         {
-            dataColumnType = ValidateTowaryValue((Pelmeto.eImpTowary)(int)dc.AutoIncrementSeed, dr[dc]);
-            if (dataColumnType.Length > 0)
+            error = ValidateTowaryValue((Pelmeto.eImpTowary)(int)dc.AutoIncrementSeed, dr[dc]);
+            if (error.Length > 0)
             {
-                dr.SetColumnError(dc, dataColumnType);
+                dr.SetColumnError(dc, error);
                 result = false;
             }
         }
@@ -1573,14 +1572,14 @@ internal sealed class ImportValidator
     static public bool ValidateFakturaColumns(DataRow dr)
     {
         bool result = true;
-        string dataColumnType = string.Empty;
+        string error = string.Empty;
         dr.ClearErrors();
         foreach (DataColumn dc in dr.Table.Columns)
         {
-            dataColumnType = ValidateFakturaValue((Pelmeto.eImpFaktura)(int)dc.AutoIncrementSeed, dr[dc]);
-            if (dataColumnType.Length > 0)
+            error = ValidateFakturaValue((Pelmeto.eImpFaktura)(int)dc.AutoIncrementSeed, dr[dc]);
+            if (error.Length > 0)
             {
-                dr.SetColumnError(dc, dataColumnType);
+                dr.SetColumnError(dc, error);
                 result = false;
             }
         }
@@ -1892,7 +1891,7 @@ internal sealed class ImportValidator
                 if (iDataTable != null)
                 {
                     idata.Column = iDataTable.Columns.Add(GetFakturaFieldName((Pelmeto.eImpFaktura)idata.IdPola), GetFakturaFieldType((Pelmeto.eImpFaktura)idata.IdPola));
-                    idata.Column.AutoIncrementSeed = (int)idata.IdPola;
+                    idata.Column.AutoIncrementSeed = idata.IdPola;
                 }
                 iList.Add(idata);
             }

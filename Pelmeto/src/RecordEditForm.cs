@@ -19,7 +19,7 @@ public sealed class RecordEditForm : FrmStandart
         private DXValidationProvider dxValidationProvider1;
         private GridPodstawowy grid1;
         private SpinEdit spinFirstRow;
-        public LabelControl numberLabel;
+        public LabelControl firstRowLabel;
         private HyperLinkEdit hyperTopUp;
         private HyperLinkEdit hyperLinkEdit2;
         private EditMode _trybForm = EditMode.Insert;
@@ -30,12 +30,12 @@ public sealed class RecordEditForm : FrmStandart
     public RecordEditForm()
     {
         this.InitializeComponent();
-        this._gViewGrid = ((DevExpress.XtraGrid.GridControl)this.grid1).MainView as GridView;
+        this._gViewGrid = this.grid1.MainView as GridView;
         this._gViewGrid.OptionsView.ShowGroupPanel = false;
         this._gViewGrid.OptionsView.ShowFooter = false;
         this._gViewGrid.ColumnPanelRowHeight = 30;
         this._gViewGrid.FooterPanelHeight = 20;
-        ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsSelection)this._gViewGrid.OptionsSelection).MultiSelect = true;
+        this._gViewGrid.OptionsSelection.MultiSelect = true;
         this._gViewGrid.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect;
     }
 
@@ -47,7 +47,7 @@ public sealed class RecordEditForm : FrmStandart
 
     private void SetValidationRules()
     {
-        this.dxValidationProvider1.SetValidationRule((Control)this.nameEdit, (ValidationRuleBase)new RecordEditForm.UniqueNameRule(ResourceStrings.ResolveString(-1954525457), this._trybForm == EditMode.Update ? this.intID : 0));
+        this.dxValidationProvider1.SetValidationRule(this.nameEdit, new RecordEditForm.UniqueNameRule(ResourceStrings.ResolveString(-1954525457), this._trybForm == EditMode.Update ? this.intID : 0));
     }
 
     private void frmSi_Load(object sender, EventArgs e)
@@ -72,17 +72,17 @@ public sealed class RecordEditForm : FrmStandart
                     this.Text += ResourceStrings.ResolveString(-1954525537);
                     this.Icon = FormIcons.GetCopyIcon();
                 }
-                string str1 = ResourceStrings.ResolveString(-1954525598) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525343) + SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525321) + (object)this.intID;
-                DataRow dataRow = MsSqlU.ExeComToDataRow(str1);
-                this.nameEdit.Text = (string)dataRow[((object)SheetSettingKey.Name).ToString()];
-                this.spinFirstRow.EditValue = dataRow[((object)SheetSettingKey.SiFirstRow).ToString()];
+                string sql = ResourceStrings.ResolveString(-1954525598) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525343) + SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525321) + this.intID;
+                DataRow dataRow = MsSqlU.ExeComToDataRow(sql);
+                this.nameEdit.Text = (string)dataRow[SheetSettingKey.Name.ToString()];
+                this.spinFirstRow.EditValue = dataRow[SheetSettingKey.SiFirstRow.ToString()];
                 break;
         }
-        ImportSql.LoadTemplateItems((GridControl)this.grid1, this.intID);
+        ImportSql.LoadTemplateItems(this.grid1, this.intID);
         if (this._trybForm != EditMode.Copy)
             return;
-        foreach (DataRow row in (((GridControl)this.grid1).DataSource as DataTable).Rows)
-            row[ResourceStrings.ResolveString(-1954525575)] = (object)0;
+        foreach (DataRow row in (this.grid1.DataSource as DataTable).Rows)
+            row[ResourceStrings.ResolveString(-1954525575)] = 0;
     }
 
     private void frmSi_FormClosing(object sender, FormClosingEventArgs e)
@@ -91,31 +91,31 @@ public sealed class RecordEditForm : FrmStandart
         {
             if (this.DialogResult != DialogResult.OK)
                 return;
-            bool flag1 = this.dxValidationProvider1.Validate();
-            bool flag2 = ImportValidator.ValidateGridRows(this.grid1);
-            e.Cancel = !flag1 || !flag2;
+            bool nameValid = this.dxValidationProvider1.Validate();
+            bool itemsValid = ImportValidator.ValidateGridRows(this.grid1);
+            e.Cancel = !nameValid || !itemsValid;
             if (e.Cancel)
                 return;
-            string str = string.Empty;
-            bool flag3 = false;
+            string sql = string.Empty;
+            bool saved = false;
             switch (this._trybForm)
             {
                 case EditMode.Insert:
                 case EditMode.Copy:
-                    str = ResourceStrings.ResolveString(-1954525632) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525603) + SheetSettingKey.Name + ResourceStrings.ResolveString(-1954525659) + SheetSettingKey.SiFirstRow + ResourceStrings.ResolveString(-1954525652) + (object)PropertyNames.sString((object)this.nameEdit.Text) + ResourceStrings.ResolveString(-1954525659) + (object)PropertyNames.iInt((object)this.spinFirstRow.Value) + ResourceStrings.ResolveString(-1954525636);
-                    flag3 = MsSqlU.ExeCom(str);
+                    sql = ResourceStrings.ResolveString(-1954525632) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525603) + SheetSettingKey.Name + ResourceStrings.ResolveString(-1954525659) + SheetSettingKey.SiFirstRow + ResourceStrings.ResolveString(-1954525652) + PropertyNames.sString(this.nameEdit.Text) + ResourceStrings.ResolveString(-1954525659) + PropertyNames.iInt(this.spinFirstRow.Value) + ResourceStrings.ResolveString(-1954525636);
+                    saved = MsSqlU.ExeCom(sql);
                     break;
                 case EditMode.Update:
-                    str = ResourceStrings.ResolveString(-1954525692) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525686) + SheetSettingKey.Name + ResourceStrings.ResolveString(-1954525321) + (object)PropertyNames.sString((object)this.nameEdit.Text) + ResourceStrings.ResolveString(-1954525659) + (object)SheetSettingKey.SiFirstRow + ResourceStrings.ResolveString(-1954525321) + (object)PropertyNames.iInt((object)this.spinFirstRow.Value) + ResourceStrings.ResolveString(-1954525343) + (object)SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525321) + (object)this.intID;
-                    flag3 = MsSqlU.ExeCom(str);
+                    sql = ResourceStrings.ResolveString(-1954525692) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525686) + SheetSettingKey.Name + ResourceStrings.ResolveString(-1954525321) + PropertyNames.sString(this.nameEdit.Text) + ResourceStrings.ResolveString(-1954525659) + SheetSettingKey.SiFirstRow + ResourceStrings.ResolveString(-1954525321) + PropertyNames.iInt(this.spinFirstRow.Value) + ResourceStrings.ResolveString(-1954525343) + SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525321) + this.intID;
+                    saved = MsSqlU.ExeCom(sql);
                     break;
             }
-            e.Cancel = !flag3;
-            if (!flag3)
+            e.Cancel = !saved;
+            if (!saved)
                 return;
             if (this._trybForm == EditMode.Insert || this._trybForm == EditMode.Copy)
             {
-                string strCmd = ResourceStrings.ResolveString(-1954525666) + (object)SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525720) + ModuleCode.Zzzqa_Fak_SzablImp;
+                string strCmd = ResourceStrings.ResolveString(-1954525666) + SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525720) + ModuleCode.Zzzqa_Fak_SzablImp;
                 this.intID = MsSqlU.ExeComToInt(strCmd);
             }
             ImportValidator.SaveItemTemplateRows(this.grid1, this.intID);
@@ -146,11 +146,11 @@ public sealed class RecordEditForm : FrmStandart
             foreach (int selectedRow in this._gViewGrid.GetSelectedRows())
             {
                 DataRow row = (this._gViewGrid.GetRow(selectedRow) as DataRowView).Row;
-                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiCol1)] = (object)0;
-                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiCol2)] = (object)0;
-                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiText1)] = (object)string.Empty;
-                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiText2)] = (object)string.Empty;
-                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiText3)] = (object)string.Empty;
+                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiCol1)] = 0;
+                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiCol2)] = 0;
+                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiText1)] = string.Empty;
+                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiText2)] = string.Empty;
+                row[LabelResources.GetSheetItemLabel(SheetItemKey.SiiText3)] = string.Empty;
             }
         }
         catch (Exception ex)
@@ -168,13 +168,13 @@ public sealed class RecordEditForm : FrmStandart
 
     private void InitializeComponent()
     {
-        this.components = (IContainer)new System.ComponentModel.Container();
+        this.components = new System.ComponentModel.Container();
         this.nameEdit = new TextEdit();
         this.nameLabel = new LabelControl();
         this.dxValidationProvider1 = new DXValidationProvider(this.components);
         this.grid1 = new GridPodstawowy();
         this.spinFirstRow = new SpinEdit();
-        this.numberLabel = new LabelControl();
+        this.firstRowLabel = new LabelControl();
         this.hyperTopUp = new HyperLinkEdit();
         this.hyperLinkEdit2 = new HyperLinkEdit();
         ((System.ComponentModel.ISupportInitialize)this.nameEdit.Properties).BeginInit();
@@ -206,7 +206,7 @@ public sealed class RecordEditForm : FrmStandart
         this.grid1.NumberDirectAsc = true;
         this.grid1.Size = new Size(560, 231);
         this.grid1.TabIndex = 764;
-        this.spinFirstRow.EditValue = (object)new Decimal(1);
+        this.spinFirstRow.EditValue = new Decimal(1);
         this.spinFirstRow.Location = new Point(107, 38);
         this.spinFirstRow.Name = "spinFirstRow";
         this.spinFirstRow.Properties.Buttons.AddRange(new EditorButton[1]
@@ -218,15 +218,15 @@ public sealed class RecordEditForm : FrmStandart
         this.spinFirstRow.Properties.MinValue = new Decimal(1);
         this.spinFirstRow.Size = new Size(88, 20);
         this.spinFirstRow.TabIndex = 801;
-        this.spinFirstRow.Tag = (object)true;
-        this.numberLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-        this.numberLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        this.numberLabel.Location = new Point(11, 41);
-        this.numberLabel.Name = "lblFirstRow";
-        this.numberLabel.Size = new Size(90, 13);
-        this.numberLabel.TabIndex = 800;
-        this.numberLabel.Text = "Pierwszy wiersz:";
-        this.hyperTopUp.EditValue = (object)"[Zaznaczone dodaj do szablonu]";
+        this.spinFirstRow.Tag = true;
+        this.firstRowLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+        this.firstRowLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
+        this.firstRowLabel.Location = new Point(11, 41);
+        this.firstRowLabel.Name = "lblFirstRow";
+        this.firstRowLabel.Size = new Size(90, 13);
+        this.firstRowLabel.TabIndex = 800;
+        this.firstRowLabel.Text = "Pierwszy wiersz:";
+        this.hyperTopUp.EditValue = "[Zaznaczone dodaj do szablonu]";
         this.hyperTopUp.Location = new Point(12, 64);
         this.hyperTopUp.Name = "hyperTopUp";
         this.hyperTopUp.Properties.Appearance.BackColor = Color.Transparent;
@@ -235,20 +235,20 @@ public sealed class RecordEditForm : FrmStandart
         this.hyperTopUp.Size = new Size(107, 18);
         this.hyperTopUp.TabIndex = 802;
         this.hyperTopUp.OpenLink += new OpenLinkEventHandler(this.hyperTopUp_OpenLink);
-        this.hyperLinkEdit2.EditValue = (object)"[Dodaj wiersz]";
+        this.hyperLinkEdit2.EditValue = "[Dodaj wiersz]";
         this.hyperLinkEdit2.Location = new Point(125, 64);
         this.hyperLinkEdit2.Size = new Size(107, 18);
         this.hyperLinkEdit2.OpenLink += new OpenLinkEventHandler(this.hyperLinkEdit2_OpenLink);
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new Size(584, 362);
-        this.Controls.Add((Control)this.hyperTopUp);
-        this.Controls.Add((Control)this.hyperLinkEdit2);
-        this.Controls.Add((Control)this.spinFirstRow);
-        this.Controls.Add((Control)this.numberLabel);
-        this.Controls.Add((Control)this.grid1);
-        this.Controls.Add((Control)this.nameEdit);
-        this.Controls.Add((Control)this.nameLabel);
+        this.Controls.Add(this.hyperTopUp);
+        this.Controls.Add(this.hyperLinkEdit2);
+        this.Controls.Add(this.spinFirstRow);
+        this.Controls.Add(this.firstRowLabel);
+        this.Controls.Add(this.grid1);
+        this.Controls.Add(this.nameEdit);
+        this.Controls.Add(this.nameLabel);
         this.FormBorderStyle = FormBorderStyle.Sizable;
         this.MaximizeBox = true;
         this.MinimumSize = new Size(600, 400);
@@ -258,14 +258,14 @@ public sealed class RecordEditForm : FrmStandart
         this.WindowState = FormWindowState.Maximized;
         this.Load += new EventHandler(this.frmSi_Load);
         this.FormClosing += new FormClosingEventHandler(this.frmSi_FormClosing);
-        this.Controls.SetChildIndex((Control)this.btnOk, 0);
-        this.Controls.SetChildIndex((Control)this.btnCancel, 0);
-        this.Controls.SetChildIndex((Control)this.nameLabel, 0);
-        this.Controls.SetChildIndex((Control)this.nameEdit, 0);
-        this.Controls.SetChildIndex((Control)this.grid1, 0);
-        this.Controls.SetChildIndex((Control)this.numberLabel, 0);
-        this.Controls.SetChildIndex((Control)this.spinFirstRow, 0);
-        this.Controls.SetChildIndex((Control)this.hyperTopUp, 0);
+        this.Controls.SetChildIndex(this.btnOk, 0);
+        this.Controls.SetChildIndex(this.btnCancel, 0);
+        this.Controls.SetChildIndex(this.nameLabel, 0);
+        this.Controls.SetChildIndex(this.nameEdit, 0);
+        this.Controls.SetChildIndex(this.grid1, 0);
+        this.Controls.SetChildIndex(this.firstRowLabel, 0);
+        this.Controls.SetChildIndex(this.spinFirstRow, 0);
+        this.Controls.SetChildIndex(this.hyperTopUp, 0);
         ((System.ComponentModel.ISupportInitialize)this.nameEdit.Properties).EndInit();
         ((System.ComponentModel.ISupportInitialize)this.dxValidationProvider1).EndInit();
         ((System.ComponentModel.ISupportInitialize)this.grid1).EndInit();
@@ -288,14 +288,14 @@ public sealed class RecordEditForm : FrmStandart
 
         public override bool Validate(Control control, object value)
         {
-            string Text = control.Text.Trim();
-            if (Text.Length < 2)
+            string text = control.Text.Trim();
+            if (text.Length < 2)
             {
                 this.ErrorText = ResourceStrings.ResolveString(-1954525354);
                 return false;
             }
             this.ErrorText = this._errorText;
-            using (DataTable dataTable = MsSqlU.ExeComToDataTable(ResourceStrings.ResolveString(-1954525300) + (object)SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525294) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525343) + (object)SheetSettingKey.Name + ResourceStrings.ResolveString(-1954525321) + (object)PropertyNames.sString((object)control.Text) + ResourceStrings.ResolveString(-1954525319) + (object)SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525363) + this._id))
+            using (DataTable dataTable = MsSqlU.ExeComToDataTable(ResourceStrings.ResolveString(-1954525300) + SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525294) + ModuleCode.Zzzqa_Fak_SzablImp + ResourceStrings.ResolveString(-1954525343) + SheetSettingKey.Name + ResourceStrings.ResolveString(-1954525321) + PropertyNames.sString(control.Text) + ResourceStrings.ResolveString(-1954525319) + SheetSettingKey.Id + ResourceStrings.ResolveString(-1954525363) + this._id))
                 return dataTable.Rows.Count == 0;
         }
     }

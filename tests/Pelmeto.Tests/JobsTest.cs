@@ -69,7 +69,7 @@ public class JobsTest : Pomoc
                 okno.categoryLookUp.EditValue = 9201;
                 Pole<ImageComboBoxEdit>(okno, "cmbFlagi").EditValue = 9201;
                 Pole<ImageComboBoxEdit>(okno, "cmbFormaPlatn").EditValue = ParamGetDok.FormaPlatn.KredytKupiecki;
-                Pole<TextEdit>(okno, "textEditPodmiotPlatnika").EditValue = @"Uwagi O'Brien \ test";
+                Pole<TextEdit>(okno, "textEditUwagi").EditValue = @"Uwagi O'Brien \ test";
                 okno.AcceptButton.PerformClick();
                 zapas.Start();
             };
