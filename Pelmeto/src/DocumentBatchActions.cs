@@ -121,9 +121,9 @@ internal sealed partial class DocumentBatchActions : SferaU
             sb.AppendLine(ResourceStrings.ResolveString(-1954512915));
         }
 
-        // Type 2 with WycofajSkutekMag enables the draft fallback in the save retry below, so the
+        // sprzZ with WycofajSkutekMag enables the draft fallback in the save retry below, so the
         // log notes it.
-        if (param is { TypDok: 2, WycofajSkutekMag: true })
+        if (param is { TypDok: (int)DocumentUtils.DocumentType.sprzZ, WycofajSkutekMag: true })
         {
             sb.AppendLine(ResourceStrings.ResolveString(-1954520072));
         }
@@ -201,7 +201,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                 dok!.DataWystawienia = param.DataWystaw;
                 dok.Uwagi = param.WstawUwagi(string.Empty);
                 // A category id of 0 means no category, so it is stored as null instead of 0.
-                if (param.IdKat == 0)
+                if (param.IdKat == ParamGetDok.Brak)
                 {
                     dok.KategoriaId = null;
                 }
@@ -211,11 +211,11 @@ internal sealed partial class DocumentBatchActions : SferaU
                 }
 
                 var itemError = false;
-                // Item groups sit 10 enum values apart, starting at SymbolTw1 and ending at 201:
+                // Item groups sit 10 enum values apart, starting at SymbolTw1 and ending at SymbolTw10:
                 // +0 is the item symbol, +1 the quantity, +2 the net price. A group whose symbol
                 // column is missing or empty is skipped.
                 var iColumn = (int)eImpFaktura.SymbolTw1;
-                while (iColumn <= 201)
+                while (iColumn <= (int)eImpFaktura.SymbolTw10)
                 {
                     if (dt.Columns.Contains(ImportValidator.GetFakturaFieldName((eImpFaktura)iColumn)))
                     {
@@ -346,7 +346,7 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                     // The flag is set only after the first successful save and needs one more save
                     // of its own. A flag id of 0 clears the flag.
-                    if (param.IdFlagi == 0)
+                    if (param.IdFlagi == ParamGetDok.Brak)
                     {
                         dok.FlagaNazwa = string.Empty;
                     }
@@ -749,7 +749,7 @@ internal sealed partial class DocumentBatchActions : SferaU
             sb.AppendLine(ResourceStrings.ResolveString(-1954512915));
         }
 
-        if (param is { TypDok: 2, WycofajSkutekMag: true })
+        if (param is { TypDok: (int)DocumentUtils.DocumentType.sprzZ, WycofajSkutekMag: true })
         {
             sb.AppendLine(ResourceStrings.ResolveString(-1954520072));
         }
@@ -798,7 +798,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                 }
 
                 // A warehouse id of -1 means the source document's sending warehouse.
-                if (param.IdMag == -1)
+                if (param.IdMag == ParamGetDok.JakZrodlo)
                 {
                     GetConnectedSubiekt().MagazynId = zrd.MagazynNadawczyId;
                 }
@@ -851,13 +851,13 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                 // -1 keeps the source's category, 0 clears it, and any other value is used as the
                 // category id.
-                if (param.IdKat == -1)
+                if (param.IdKat == ParamGetDok.JakZrodlo)
                 {
                     dok.KategoriaId = zrd.KategoriaId;
                 }
                 else
                 {
-                    if (param.IdKat == 0)
+                    if (param.IdKat == ParamGetDok.Brak)
                     {
                         dok.KategoriaId = null;
                     }
@@ -1039,13 +1039,13 @@ internal sealed partial class DocumentBatchActions : SferaU
 
                     // -1 copies the source's flag, 0 clears the flag, and any other id is looked
                     // up by name.
-                    if (param.IdFlagi == -1)
+                    if (param.IdFlagi == ParamGetDok.JakZrodlo)
                     {
                         dok.FlagaNazwa = zrd.FlagaNazwa;
                     }
                     else
                     {
-                        if (param.IdFlagi == 0)
+                        if (param.IdFlagi == ParamGetDok.Brak)
                         {
                             dok.FlagaNazwa = string.Empty;
                         }

@@ -621,15 +621,15 @@ public sealed class DocumentParamsForm : FrmStandart
         var table = DocumentUtils.Listy.MagazynyToDataTable(false);
         // The -1 warehouse row exists only when IsPlik is false.
         if (!m_param.IsPlik)
-            DevU.TableAddFirstRow(table, ParamGetDok.GetNazwaMag(-1), -1);
+            DevU.TableAddFirstRow(table, ParamGetDok.GetNazwaMag(ParamGetDok.JakZrodlo), ParamGetDok.JakZrodlo);
         DevU.TableToLookUp(table, warehouseLookUp, string.Empty, 0);
 
         var table2 = DocumentUtils.Listy.KategorieToDataTable(DocumentUtils.eTypKategorii.kategoria);
         // The 0 row is added before the -1 row, so when both are present the -1 row ends up above
         // 0.
-        DevU.TableAddFirstRow(table2, ParamGetDok.GetNazwaKat(0), 0);
+        DevU.TableAddFirstRow(table2, ParamGetDok.GetNazwaKat(ParamGetDok.Brak), ParamGetDok.Brak);
         if (!m_param.IsPlik)
-            DevU.TableAddFirstRow(table2, ParamGetDok.GetNazwaKat(-1), -1);
+            DevU.TableAddFirstRow(table2, ParamGetDok.GetNazwaKat(ParamGetDok.JakZrodlo), ParamGetDok.JakZrodlo);
         DevU.TableToLookUp(table2, categoryLookUp, string.Empty, 0);
 
         this.DocumentTypeLookUp.DataBindings.Add("EditValue", m_param, Pelmeto.Utils.PropertyNames.PropertyName<ParamGetDok>.Get(x => x.TypDok));
@@ -778,8 +778,8 @@ where dok." + DocumentUtils.DocumentColumn.ID + @" = " + idDok;
             // The -1 flag is offered only when the chosen type equals the source document's type.
             // The 0 flag is always offered.
             if ((int)DocumentTypeLookUp.EditValue == m_param.TypDokZrodlowy)
-                this.cmbFlagi.Properties.Items.Add(new ImageComboBoxItem(ParamGetDok.GetNazwaFlagi(-1, 0), -1, -1));
-            this.cmbFlagi.Properties.Items.Add(new ImageComboBoxItem(ParamGetDok.GetNazwaFlagi(0, 0), 0, -1));
+                this.cmbFlagi.Properties.Items.Add(new ImageComboBoxItem(ParamGetDok.GetNazwaFlagi(ParamGetDok.JakZrodlo, 0), ParamGetDok.JakZrodlo, -1));
+            this.cmbFlagi.Properties.Items.Add(new ImageComboBoxItem(ParamGetDok.GetNazwaFlagi(ParamGetDok.Brak, 0), ParamGetDok.Brak, -1));
             var table =
             DocumentUtils.Listy.FlagiToDataTable((int)DocumentUtils.GetGrupaFlagByTypDok((DocumentUtils.DocumentType)this.DocumentTypeLookUp.EditValue));
             foreach (DataRow dr in table.Rows)

@@ -1,6 +1,5 @@
 /// <summary>
-/// Source panels of an import. Excel shares its number with the invoice's contractor symbol
-/// field, the one field a template must take from a column.
+/// Source panels of an import.
 /// </summary>
 public enum ImportTarget
 {

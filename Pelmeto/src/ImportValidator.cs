@@ -1830,7 +1830,7 @@ internal sealed class ImportValidator
     {
         bool result = true;
         int colId = (int)dr[ResourceStrings.ResolveString(-1954544143)];
-        if (colId == (int)ImportTarget.Excel)
+        if (colId == (int)Pelmeto.eImpFaktura.SymbolKh)
         {
             if ((int)dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiCol1)] + (int)dr[LabelResources.GetSheetItemLabel(LabelResources.SheetItemKey.SiiCol2)] == 0)
             {

@@ -124,31 +124,28 @@ namespace Pelmeto
             // The source document type always starts at zero and is set later through the
             // property.
             TypDokZrodlowym = 0;
-            // For imported files there is no source document, so both texts use mode 3 and no
-            // source number is added.
+            // For imported files there is no source document, so both texts are the user's own
+            // text alone and no source number is added.
             if (IsPlik)
             {
-                // Value 3 is cast to NoteMergeMode later; in WstawOpisOrazUwagi it selects the
-                // own-text case if it equals JakoOpisWKomorceDokument, otherwise the default, which
-                // keeps the source text.
-                OpisPozMiejsce = 3;
-                UwagiMiejsce = 3;
+                OpisPozMiejsce = (int)NoteMergeMode.JakoOpisWKomorceDokument;
+                UwagiMiejsce = (int)NoteMergeMode.JakoOpisWKomorceDokument;
                 DodajNrZrodlowy = false;
             }
         }
 
         /// <summary>
-        /// Label for the second date; only document types 2 and 16 have one, any other type gets an
-        /// empty string.
+        /// Label for the second date; only the sprzZ and PW document types have one, any other type
+        /// gets an empty string.
         /// </summary>
         public static string GenNazwaData2(int typDok)
         {
             string ret;
-            if (typDok == 2)
+            if (typDok == (int)DocumentUtils.DocumentType.sprzZ)
             {
                 ret = "w dniu otrzymania towaru";
             }
-            else if (typDok == 16)
+            else if (typDok == (int)DocumentUtils.DocumentType.PW)
             {
                 ret = "w dniu zakończenia działań";
             }
@@ -160,17 +157,17 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// Label for the third date; types 2 and 16 share the same text, other types return an
+        /// Label for the third date; sprzZ and PW share the same text, other types return an
         /// empty string.
         /// </summary>
         public static string GenNazwaData3(int typDok)
         {
             string ret;
-            if (typDok == 2)
+            if (typDok == (int)DocumentUtils.DocumentType.sprzZ)
             {
                 ret = "w dniu wystawienia faktury";
             }
-            else if (typDok == 16)
+            else if (typDok == (int)DocumentUtils.DocumentType.PW)
             {
                 ret = "w dniu wystawienia faktury";
             }
