@@ -20,8 +20,7 @@ namespace Pelmeto
         /// </summary>
         public static string NazwaPliku()
         {
-            string wyn = Regex.Replace(Application.UserAppDataPath, @"\\\d{1,}\.\d{1,}\.\d{1,}\.\d{1,}$", string.Empty) + @"\Opcje.Pelmeto";
-            return wyn;
+            return Regex.Replace(Application.UserAppDataPath, @"\\\d{1,}\.\d{1,}\.\d{1,}\.\d{1,}$", string.Empty) + @"\Opcje.Pelmeto";
         }
 
         public void SaveToFile()

@@ -274,8 +274,6 @@ namespace Pelmeto
         /// </summary>
         internal bool SaveToDatabase()
         {
-            bool ret;
-
             // Text values go through PropertyNames.s and flags through b; the WHERE uses the user id
             // and the contractor and file flags used when loading.
             string sqlText =
@@ -301,8 +299,7 @@ namespace Pelmeto
                     + " WHERE " + DocumentField.UserId + " = " + IdUzytkownikam
                     + " AND " + DocumentField.FromFile + " = " + PropertyNames.b(IsPlikm)
                     + " AND " + DocumentField.IsKh + " = " + PropertyNames.b(m_IsKh);
-            ret = MsSqlU.ExeCom(sqlText);
-            return ret;
+            return MsSqlU.ExeCom(sqlText);
         }
 
         /// <summary>
