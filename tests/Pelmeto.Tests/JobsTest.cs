@@ -14,7 +14,7 @@ using Xunit;
 public class JobsTest : Pomoc
 {
     [Fact]
-    public void J1_MainWindowListsTemplatesDocumentsAndContractors()
+    public void MainWindowListsTemplatesDocumentsAndContractors()
     {
         Wstaw("Zzzqa_Fak_SzablImp", "Id", "Id", 9101, "Name", "Szablon 9101", "SiFirstRow", 2);
         Wstaw("kh_Karta", "kh_Id", "kh_Id", 9101, "adr_Symbol", "KH9101", "adr_Nazwa", "Kontrahent 9101");
@@ -32,7 +32,7 @@ public class JobsTest : Pomoc
     }
 
     [Fact]
-    public void J3_TemplateEditorListsEveryInvoiceFieldForANewTemplate()
+    public void TemplateEditorListsEveryInvoiceFieldForANewTemplate()
     {
         using (RecordEditForm okno = new RecordEditForm(EditMode.Insert, 0))
         {
@@ -45,7 +45,7 @@ public class JobsTest : Pomoc
     }
 
     [Fact]
-    public void J4_DocumentParamsSavedOnOkAreReadBack()
+    public void DocumentParamsSavedOnOkAreReadBack()
     {
         const int uzytkownik = 9201;
         Usun("Zzzqa_Fak_ParamGenDok", "UserId", uzytkownik);
@@ -86,7 +86,7 @@ public class JobsTest : Pomoc
     }
 
     [Fact]
-    public void J4_ClearedTypePaymentFormAndCreditTermHideWhatDependsOnThem()
+    public void ClearedTypePaymentFormAndCreditTermHideWhatDependsOnThem()
     {
         LicenseReport.defaultValue = 9202;
         Usun("Zzzqa_Fak_ParamGenDok", "UserId", 9202);
@@ -107,7 +107,7 @@ public class JobsTest : Pomoc
     }
 
     [Fact]
-    public void J6_ValidationMarksUnknownContractorAndProductSymbols()
+    public void ValidationMarksUnknownContractorAndProductSymbols()
     {
         Wstaw("kh__Kontrahent", "kh_Id", "kh_Id", 9401, "kh_Symbol", "KH9401", "kh_TerminPlatnosci", 0);
         Wstaw("tw__Towar", "tw_Id", "tw_Id", 9401, "tw_Symbol", "TW9401", "tw_Nazwa", "Towar 9401");
@@ -129,7 +129,7 @@ public class JobsTest : Pomoc
     }
 
     [Fact]
-    public void J9_OptionsFileIsMadeOnFirstRunAndKeepsTheUser()
+    public void OptionsFileIsMadeOnFirstRunAndKeepsTheUser()
     {
         string plik = Opcje.NazwaPliku();
         File.Delete(plik);
