@@ -432,7 +432,7 @@ internal sealed partial class DocumentBatchActions : SferaU
         var context = new ImportContext();
         var worker = sender as WorkerPasek;
         var dtInsert = worker!.ListaObiektow[0] as DataTable;
-        var colNazwy = (List<ColumnMapping>)worker.ListaObiektow[1];
+        var mappings = (List<ColumnMapping>)worker.ListaObiektow[1];
         var id = (int)worker.ListaObiektow[2];
         var paths = (string[])worker.ListaObiektow[3];
         context.ProgressGrid = (GridPodstawowy)worker.ListaObiektow[4];
@@ -550,7 +550,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                             // Every mapped column, Col1 and Col2 alike, must exist in the sheet; the
                             // check uses the largest of them, starting at 1.
                             var maxColumn = 1;
-                            foreach (var mapping in colNazwy)
+                            foreach (var mapping in mappings)
                             {
                                 if (maxColumn < mapping.Col1)
                                 {
@@ -585,7 +585,7 @@ internal sealed partial class DocumentBatchActions : SferaU
                                         Thread.Sleep(1);
                                     }
 
-                                    foreach (var mapping in colNazwy)
+                                    foreach (var mapping in mappings)
                                     {
                                         // Mappings are applied in list order; a value that fails
                                         // to convert throws, and only this row is logged as an
