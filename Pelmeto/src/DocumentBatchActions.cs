@@ -211,9 +211,9 @@ internal sealed partial class DocumentBatchActions : SferaU
                 }
 
                 var itemError = false;
-                // Item groups sit 10 enum values apart, starting at SymbolTw1 and ending at SymbolTw10:
-                // +0 is the item symbol, +1 the quantity, +2 the net price. A group whose symbol
-                // column is missing or empty is skipped.
+                // Item groups sit 10 enum values apart, from SymbolTw1 to SymbolTw10: +0 is the
+                // item symbol, +1 the quantity, +2 the net price. A group whose symbol column is
+                // missing or empty is skipped.
                 var iColumn = (int)eImpFaktura.SymbolTw1;
                 while (iColumn <= (int)eImpFaktura.SymbolTw10)
                 {
@@ -443,8 +443,8 @@ internal sealed partial class DocumentBatchActions : SferaU
         // First data row of each sheet, taken from the template; rows before it are skipped.
         var firstrow = (int)drSzablon[LabelResources.SheetSettingKey.SiFirstRow.ToString()];
 
-        // Each new row is handed to context.AddRow on the grid's thread through Invoke, not added from
-        // this worker thread.
+        // Each new row is handed to context.AddRow on the grid's thread through Invoke, not added
+        // from this worker thread.
         Action<DataRow> addRow = context.AddRow;
 
         sql =
@@ -506,8 +506,8 @@ internal sealed partial class DocumentBatchActions : SferaU
                 state.Tables = new List<DataTable>();
                 state.IsLoaded = true;
 
-                // A single sheet is used directly. For any other count, state.TakeSheets runs on the
-                // grid's thread to fill Tables and may clear IsLoaded, which skips the file.
+                // A single sheet is used directly. For any other count, state.TakeSheets runs on
+                // the grid's thread to fill Tables and may clear IsLoaded, which skips the file.
                 if (state.LoadedData.Tables.Count == 1)
                 {
                     state.Tables.Add(state.LoadedData.Tables[0]);
@@ -547,8 +547,8 @@ internal sealed partial class DocumentBatchActions : SferaU
                                 throw new Exception(ResourceStrings.ResolveString(-1954538985));
                             }
 
-                            // Every mapped column, Col1 and Col2 alike, must exist in the sheet; the
-                            // check uses the largest of them, starting at 1.
+                            // Every mapped column, Col1 and Col2 alike, must exist in the sheet;
+                            // the check uses the largest of them, starting at 1.
                             var maxColumn = 1;
                             foreach (var mapping in mappings)
                             {

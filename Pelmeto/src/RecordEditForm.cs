@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Pelmeto.Utils;
 using System;
